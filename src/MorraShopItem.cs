@@ -1,0 +1,41 @@
+using UnityEngine;
+using Audio;
+using NotiCenter;
+using Data;
+using RedDot;
+
+/// <summary>
+/// Shop cell paid in fist_money; the request is sent whatever the stock or balance.
+/// </summary>
+public class MorraShopItem : BaseShopItem
+{
+    public override void OnBuyBtnClick(GameObject btn)
+    {
+        Singleton<CurLevelResPool>.Instance.InitMusic();
+        AudioClip musicClip = null;
+        if (storeVo.leftNum > 0)
+        {
+            // Strict comparison: equal balance is treated as insufficient.
+            if (Singleton<DataPool>.Instance.roleInfo.fist_money > storeVo.price)
+            {
+                musicClip = Singleton<CurLevelResPool>.Instance.LoadMusicRes(NotiConst.musicType.sound, GameTools.GetErrCodeText(3142));
+            }
+            else
+            {
+                musicClip = Singleton<CurLevelResPool>.Instance.LoadMusicRes(NotiConst.musicType.sound, GameTools.GetErrCodeText(3144));
+            }
+        }
+        else
+        {
+            musicClip = Singleton<CurLevelResPool>.Instance.LoadMusicRes(NotiConst.musicType.sound, GameTools.GetErrCodeText(3143));
+        }
+        if (musicClip != null)
+        {
+            UnitySingleton<Audio.AudioManagerV2>.Instance.PlaySound(musicClip);
+        }
+
+        BuyFistStorePacket packet = new BuyFistStorePacket();
+        packet.data.pos = storeVo.index;
+        GameMain.Instance.Send(packet);
+    }
+}

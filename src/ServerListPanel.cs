@@ -1,0 +1,71 @@
+using EasyTouch;
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// 选择服务器列表面板 根据本地数据生成
+/// </summary>
+public class ServerListPanel :MonoBehaviour
+{
+    public UIGrid group_grid;
+    public UIGrid server_unit_grid;
+    void Start()
+    {
+        RestCurSeverGroups();
+        EasyTouch.Messenger.AddListener((int)ET.UlCurrentSelectServerUpData, Close);
+    }
+
+
+   void OnDestroy()
+    {
+        EasyTouch.Messenger.RemoveListener((int)ET.UlCurrentSelectServerUpData, Close);
+    }
+
+    public void Close()
+    {
+        this.gameObject.SetActive(false);
+    }
+
+
+    /// <summary>
+    /// 刷新当前可选的分组按钮
+    /// </summary>
+    public void RestCurSeverGroups()
+    {
+        // Splits the server list into groups of server_show_fragment entries, one group button
+        // each.
+        SelectServerData.WsServerUnit[][] units = com.lorlatra.battlemodule.Util.SpliteToArrays_CertainCols<SelectServerData.WsServerUnit>(SelectServerData.Instance.gameSever.ToArray(), SystemDataContant.server_show_fragment);
+
+        ArrayList objList = new ArrayList();
+        for (int i = 0; i < units.Length; i++)
+        {
+            // Each group item gets its index, its servers and this panel, so it can call back into
+            // RresthCurSeverList.
+            objList.Add(new object[] { i, units[i] ,this});
+        }
+
+        string uiPath = UI.DragItem.CurServerGroupUnit;
+
+        GameMain.Instance.StartCoroutine(NGUITools.SpawnDragItems(group_grid, objList, uiPath, 1f));
+
+        // Shows group 0 by default; an empty server list would make units[0] fail.
+        RresthCurSeverList(0, units[0]);
+
+    }
+
+    public void RresthCurSeverList(int index , SelectServerData.WsServerUnit[] groups)
+    {
+        ArrayList objList = new ArrayList();
+        for (int i = 0; i < (groups).Length; i++)
+        {
+            // Numbering assumes 20 servers per group, e.g. index 1, i 0 gives 21; it drifts if
+            // server_show_fragment is not 20.
+            objList.Add(new object[] { index*20+i+1, (groups)[i] });
+        }
+
+        string uiPath = UI.DragItem.CurServerUnit;
+
+        GameMain.Instance.StartCoroutine(NGUITools.SpawnDragItems(server_unit_grid, objList, uiPath, 1f));
+    }
+
+}
