@@ -68,10 +68,7 @@ public class MainScene : BaseScene
         panels.Add(PANEL_ID.Activity_Fund,new PanelUnit() { panelId=PANEL_ID.Activity_Fund,mResPath=UI.Activity_Fund,sceneId=this.sceneId,sceneObj=this});
         panels.Add(PANEL_ID.Activity_QiRi,new PanelUnit() { panelId=PANEL_ID.Activity_QiRi,mResPath=UI.Activity_QiRi,sceneId=this.sceneId,sceneObj=this});
         panels.Add(PANEL_ID.Activity_UpLevel, new PanelUnit() { panelId=PANEL_ID.Activity_UpLevel,mResPath=UI.Activity_UpLevel,sceneId=this.sceneId,sceneObj=this});
-        // Here the key is ActivityPaymentPanel, but the object's panelId is ActivityPanel, which
-        // is also the key used on line 51. A lookup by key and a lookup by the object's own
-        // panelId will therefore give different panels.
-        panels.Add(PANEL_ID.ActivityPaymentPanel,new PanelUnit() { panelId=PANEL_ID.ActivityPanel,mResPath=UI.ActivityPaymentPanel,sceneId=this.sceneId,sceneObj=this});
+        panels.Add(PANEL_ID.Activity_Payment_Panel,new PanelUnit() { panelId=PANEL_ID.Activity_Payment_Panel,mResPath=UI.ActivityPaymentPanel,sceneId=this.sceneId,sceneObj=this});
         panels.Add(PANEL_ID.Actpayment_Daily_Recharge_Gift,new PanelUnit() { panelId=PANEL_ID.Actpayment_Daily_Recharge_Gift,mResPath=UI.ActPayment_Daily_Recharge_Gift_Panel,sceneId=this.sceneId,sceneObj=this});
         panels.Add(PANEL_ID.Actpayment_First_Recharge_Gift,new PanelUnit() { panelId=PANEL_ID.Actpayment_First_Recharge_Gift,mResPath=UI.ActPayment_First_Recharge_Gift_Panel,sceneId=this.sceneId,sceneObj=this});
         panels.Add(PANEL_ID.Actpayment_Over_Recharge_Gift,new PanelUnit() { panelId=PANEL_ID.Actpayment_Over_Recharge_Gift,mResPath=UI.ActPayment_Over_Recharge_Gift_Panel,sceneId=this.sceneId,sceneObj=this});

@@ -18,7 +18,7 @@ public class ResourceExtracManager : UnitySingleton<ResourceExtracManager> {
 	{
 		// The panel must be assigned before the tip and curNum setters run, because both of them
 		// write to it.
-		resourePanel =  Singleton<SceneMgr>.Instance.current.panels [Definient.PANEL_ID.ResourceUpdate] as ResourceUpdatePanel;
+		resourePanel =  Singleton<SceneMgr>.Instance.current.panels [PANEL_ID.ResourceUpdate] as ResourceUpdatePanel;
 		resourePanel.ResetLoadProgress();
 		this.tip = "开始解包,解包过程中请不要中断,不然启动游戏还会重新解包一次";//解包过程中请不要中断
 		// allNum is reset before curNum, so the curNum setter sees both at zero and shows a rate

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using LitJson;
 
 /// <summary>
 /// Values are positional up to START_3_LAYER, so anything that stores or compares these as numbers
@@ -510,6 +511,11 @@ public class ShipEquipType_DescAttribute : Attribute
     public string SpriteName;
 }
 
+public class ShipBuffType_DescAttribute : Attribute
+{
+    public string Name;
+}
+
 public enum ShipEquipTwoTitleType
 {
     ShipEquipTwoTab0,
@@ -748,6 +754,7 @@ public enum PLATFORM_TYPE
     PLATFORM_MEIZU,
     PLATFORM_360,
     PLATFORM_BAIDU,
+    JE,
 }
 
 public enum PAY_TYPE
