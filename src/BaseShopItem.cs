@@ -1,3 +1,4 @@
+using com.torlebex.xxjn.proto;
 using UnityEngine;
 
 /// <summary>

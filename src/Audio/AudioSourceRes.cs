@@ -1,0 +1,10 @@
+namespace Audio
+{
+    public class AudioSourceRes
+    {
+        public enum MyAudioType
+        {
+            show,
+        }
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Kind of fight a ready fight model is for.
+/// </summary>
+public enum BattleType
+{
+    BATTLE_ARENA,
+}

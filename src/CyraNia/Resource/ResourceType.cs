@@ -1,0 +1,8 @@
+namespace CyraNia.Resource
+{
+    public enum ResourceType
+    {
+        ASSET,
+        LEVEL,
+    }
+}

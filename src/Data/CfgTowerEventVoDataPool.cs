@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class CfgTowerEventVoDataPool
+{
+    public List<CfgTowerEventVo> configs = new List<CfgTowerEventVo>();
+}

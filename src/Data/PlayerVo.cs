@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using com.torlebex.xxjn.proto;
+
+/// <summary>
+/// The logged-in user's name and roles (one per server entered).
+/// </summary>
+public class PlayerVo
+{
+    public string user = string.Empty;
+    public List<RoleUnit> roler_lst = new List<RoleUnit>();
+}

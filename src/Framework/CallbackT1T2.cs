@@ -1,0 +1,1 @@
+public delegate void Callback<T1, T2>(T1 arg1, T2 arg2);

@@ -1,0 +1,7 @@
+/// <summary>
+/// What a reward cell shows.
+/// </summary>
+public enum BoxRewardType
+{
+    item,
+}

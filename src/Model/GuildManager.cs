@@ -1,0 +1,7 @@
+public class GuildManager
+{
+    public GuildModel mGuildModel
+    {
+        get { return Singleton<GuildModel>.Instance; }
+    }
+}

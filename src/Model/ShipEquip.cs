@@ -1,0 +1,7 @@
+/// <summary>
+/// A ship equipment piece and its config.
+/// </summary>
+public class ShipEquip
+{
+    public CfgShipEquipVo vo;
+}

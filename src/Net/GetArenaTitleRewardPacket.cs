@@ -1,0 +1,6 @@
+using com.torlebex.xxjn.proto;
+
+public class GetArenaTitleRewardPacket : Packet<EmptyRequest>
+{
+    public GetArenaTitleRewardPacket() : base(Opcodes.Request_GetArenaTitleReward) { }
+}

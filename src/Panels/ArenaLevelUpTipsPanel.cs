@@ -1,0 +1,5 @@
+public class ArenaLevelUpTipsPanel : PanelUnit
+{
+    public int nowTitleValue;
+    public int curAddFrameValue;
+}

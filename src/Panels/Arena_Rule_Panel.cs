@@ -1,0 +1,6 @@
+public class Arena_Rule_Panel : PanelUnit
+{
+    public int rankNo;
+    public int title;
+    public int curAddFrame;
+}

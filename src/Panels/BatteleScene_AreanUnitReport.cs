@@ -1,0 +1,3 @@
+public class BatteleScene_AreanUnitReport : PanelUnit
+{
+}

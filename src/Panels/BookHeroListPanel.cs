@@ -1,0 +1,4 @@
+public class BookHeroListPanel : PanelUnit
+{
+    public com.lorlatra.battlemodule.BingZhongType bingZhongType;
+}

@@ -1,0 +1,4 @@
+public class CreateGuildPanel : PanelUnit
+{
+    public int emblemId;
+}

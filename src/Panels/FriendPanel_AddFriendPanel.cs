@@ -1,0 +1,3 @@
+public class FriendPanel_AddFriendPanel : PanelUnit
+{
+}

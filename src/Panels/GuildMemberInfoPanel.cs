@@ -1,0 +1,6 @@
+using com.torlebex.xxjn.proto;
+
+public class GuildMemberInfoPanel : PanelUnit
+{
+    public UnionMemberUnit memberInfo;
+}

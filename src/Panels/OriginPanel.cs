@@ -1,0 +1,4 @@
+public class OriginPanel : PanelUnit
+{
+    public int itemId;
+}

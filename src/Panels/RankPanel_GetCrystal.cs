@@ -1,0 +1,3 @@
+public class RankPanel_GetCrystal : PanelUnit
+{
+}

@@ -1,0 +1,3 @@
+public class Vip_QianDaoPanel : PanelUnit
+{
+}

@@ -1,0 +1,6 @@
+namespace com.lorlatra.battlemodule
+{
+    public class SaodangPanel : PanelUnit
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace com.lorlatra.battlemodule
+{
+    public class SaodangPanelV2 : PanelUnit
+    {
+    }
+}

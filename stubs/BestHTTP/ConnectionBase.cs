@@ -1,0 +1,7 @@
+// Stand-in for BestHTTP's ConnectionBase (named only by SecretFormulaConsts.cs).
+namespace BestHTTP
+{
+    public class ConnectionBase
+    {
+    }
+}

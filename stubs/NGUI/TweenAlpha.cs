@@ -1,0 +1,4 @@
+// Stand-in for NGUI's TweenAlpha.
+public class TweenAlpha : UITweener
+{
+}

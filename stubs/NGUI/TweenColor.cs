@@ -1,0 +1,4 @@
+// Stand-in for NGUI's TweenColor.
+public class TweenColor : UITweener
+{
+}

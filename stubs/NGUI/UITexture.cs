@@ -1,0 +1,9 @@
+// Stand-in for NGUI's UITexture: keeps its texture.
+using UnityEngine;
+
+public class UITexture : UIWidget
+{
+    public Texture mainTexture;
+
+    public override string ScreenValue() { return mainTexture != null ? mainTexture.name : null; }
+}

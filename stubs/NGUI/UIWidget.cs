@@ -1,0 +1,7 @@
+// Stand-in for NGUI's UIWidget: the base of the drawn widgets, keeping its colour.
+using UnityEngine;
+
+public class UIWidget : MonoBehaviour
+{
+    public Color color = Color.white;
+}

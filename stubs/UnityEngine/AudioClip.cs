@@ -1,0 +1,7 @@
+// Stands in for Unity's AudioClip: a blank, named clip.
+namespace UnityEngine
+{
+    public class AudioClip : Object
+    {
+    }
+}

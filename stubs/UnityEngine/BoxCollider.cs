@@ -1,0 +1,7 @@
+// Stands in for Unity's BoxCollider.
+namespace UnityEngine
+{
+    public class BoxCollider : Collider
+    {
+    }
+}

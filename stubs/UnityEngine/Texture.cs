@@ -1,0 +1,7 @@
+// Stands in for Unity's Texture: blank.
+namespace UnityEngine
+{
+    public class Texture : Object
+    {
+    }
+}

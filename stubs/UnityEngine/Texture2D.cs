@@ -1,0 +1,7 @@
+// Stands in for Unity's Texture2D: blank.
+namespace UnityEngine
+{
+    public class Texture2D : Texture
+    {
+    }
+}

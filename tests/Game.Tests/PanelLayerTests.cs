@@ -1,0 +1,16 @@
+using Xunit;
+
+public class PanelLayerTests
+{
+    [Fact]
+    public void PanelIdsMapToLayersByRange()
+    {
+        Assert.Equal(100, UI.GetLayer((PANEL_ID)28));
+        Assert.Equal(200, UI.GetLayer((PANEL_ID)29));
+        Assert.Equal(250, UI.GetLayer((PANEL_ID)120));
+        Assert.Equal(300, UI.GetLayer((PANEL_ID)171));
+        Assert.Equal(int.MinValue, UI.GetLayer((PANEL_ID)172));
+        Assert.True(UI.IsSameLayer((PANEL_ID)29, (PANEL_ID)119));
+        Assert.False(UI.IsSameLayer((PANEL_ID)28, (PANEL_ID)29));
+    }
+}
