@@ -127,7 +127,10 @@ public static class GameTools
             manageHidden.Remove(id);
             foreach (PanelUnit panel in hidden)
             {
-                panel.Show();
+                if (panel.sceneObj == Singleton<SceneMgr>.Instance.current)
+                {
+                    panel.Show();
+                }
             }
         }
     }

@@ -1,3 +1,4 @@
+using com.torlebex.xxjn.proto;
 using UnityEngine;
 
 /// <summary>
@@ -7,6 +8,19 @@ using UnityEngine;
 public abstract class AndroidPlatform
 {
 	protected abstract string SDK_JAVA_CLASS { get; }
+
+	protected AndroidPlatform()
+	{
+		// Jinli's second pay step: the server's order answer goes to its handler.
+		JinliPlatform jinli = this as JinliPlatform;
+		if (jinli != null)
+		{
+			GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_CREATE_AMORDER, delegate(object body)
+			{
+				jinli.OnAmCreateOrderHander(UnitySingleton<NetworkManager>.Instance.Parse<AmCreateOrderResponse>(body));
+			});
+		}
+	}
 
 	protected void callStaticMethod(string method, params object[] args)
 	{
