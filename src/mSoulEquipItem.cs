@@ -84,11 +84,9 @@ public class mSoulEquipItem : DragItemPanelV2
                     {
                         break;
                     }
-                    // ownerId does not depend on i, so every pass of this loop gives the same
-                    // answer for an item.
                     for (int i = 0; i < v.model.Count; i++)
                     {
-                        if (v.item.ownerId != 0)
+                        if (v.model[i].ownerId != 0)
                         {
                             hasOther = true;
                         }

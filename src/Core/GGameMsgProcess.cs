@@ -21,7 +21,22 @@ namespace Core
 
         public void SendMessageGetArenaTitleRewardPacket()
         {
+            GameMain.Instance.evt.RemoveListener(Opcodes.Response_GetArenaTitleReward, OnGetArenaTitleReward);
+            GameMain.Instance.evt.AddListener(Opcodes.Response_GetArenaTitleReward, OnGetArenaTitleReward);
             GameMain.Instance.Send(new GetArenaTitleRewardPacket());
+        }
+
+        /// <summary>
+        /// The claimed title reward shows on the arena panel.
+        /// </summary>
+        void OnGetArenaTitleReward(object arg)
+        {
+            GameMain.Instance.evt.RemoveListener(Opcodes.Response_GetArenaTitleReward, OnGetArenaTitleReward);
+            PanelUnit panel = Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.MainScene_ArenaPanel];
+            if (panel.isVisable)
+            {
+                ((MainScene_ArenaInitShowPanel)panel).showReward();
+            }
         }
 
         /// <summary>

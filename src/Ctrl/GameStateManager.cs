@@ -1,5 +1,7 @@
+using UnityEngine;
+
 /// <summary>
-/// The game's state: in the base, or going to a fight.
+/// The game's state: in the base, or going to a fight (the fight is not part of this program).
 /// </summary>
 public class GameStateManager
 {
@@ -14,5 +16,6 @@ public class GameStateManager
     public void SwitchState(LevelState state)
     {
         curState = state;
+        Debug.Log("GameStateManager: " + state);
     }
 }

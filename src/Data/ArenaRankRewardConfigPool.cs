@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Rows in rising id order; a rank takes the last row whose id is not above it.
+/// Rows in rising id order, each id the last rank of its row; a rank takes the first row whose id is
+/// not below it (the last row past the end).
 /// </summary>
 public class ArenaRankRewardConfigPool
 {
@@ -9,15 +10,16 @@ public class ArenaRankRewardConfigPool
 
     public CfgArenaRankRewardVo getCurRankReward(int rank)
     {
-        return configs.FindLast(t => t.id <= rank);
+        CfgArenaRankRewardVo vo = configs.Find(t => t.id >= rank);
+        return vo != null ? vo : configs[configs.Count - 1];
     }
 
     /// <summary>
-    /// The row above the rank's own, e.g. rank 57 in row 51 gives row 11; null for the top row.
+    /// The row above the rank's own, e.g. rank 57 in row 100 gives row 50; null for the top row.
     /// </summary>
     public CfgArenaRankRewardVo getNextRankReward(int rank)
     {
-        CfgArenaRankRewardVo cur = getCurRankReward(rank);
-        return cur == null ? null : configs.FindLast(t => t.id < cur.id);
+        int id = getCurRankReward(rank).id;
+        return configs.FindLast(t => t.id < id);
     }
 }

@@ -1,5 +1,5 @@
 /// <summary>
-/// Daily diamonds for the ranks from id down to the next row's id.
+/// Daily diamonds for the ranks after the previous row's id up to id.
 /// </summary>
 public class CfgArenaRankRewardVo
 {

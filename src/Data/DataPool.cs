@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
+using com.torlebex.xxjn.proto;
 
 /// <summary>
 /// The player's data held by the client: account, role, heroes, items, guild and fight setup.
@@ -27,6 +29,37 @@ public class DataPool
     public long GetServerTime()
     {
         return (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds + serverTimeOffset;
+    }
+
+    /// <summary>
+    /// The server's changed heroes and items (RESPONSE_CACHE): each known one takes the new values
+    /// in place, so the models holding it see them; a new one is added.
+    /// </summary>
+    public void OnCache(object body)
+    {
+        CacheResponse res = UnitySingleton<NetworkManager>.Instance.Parse<CacheResponse>(body);
+        foreach (CacheSoul soul in res.heros)
+        {
+            Put(herosDic, soul.id, soul);
+        }
+        foreach (CacheItem item in res.items)
+        {
+            Put(itemsDic, item.id, item);
+        }
+    }
+
+    static void Put<T>(Dictionary<long, T> dic, long id, T value)
+    {
+        T old;
+        if (!dic.TryGetValue(id, out old))
+        {
+            dic[id] = value;
+            return;
+        }
+        foreach (FieldInfo f in typeof(T).GetFields())
+        {
+            f.SetValue(old, f.GetValue(value));
+        }
     }
 
     public bool isEquipType(int itemId)

@@ -1,6 +1,9 @@
+using ProtoBuf;
+
 /// <summary>
 /// The current role's level, VIP level, currencies, power and guild.
 /// </summary>
+[ProtoContract(ImplicitFields = ImplicitFields.AllPublic)]
 public class RoleInfoVo
 {
     public int level;

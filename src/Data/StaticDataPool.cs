@@ -25,6 +25,7 @@ public class StaticDataPool
     public CfgTowerEventVoDataPool cfgTowerEventVoDataPool = new CfgTowerEventVoDataPool();
     public ConfigShipBuffPool configShipBuffPool = new ConfigShipBuffPool();
     public ConfigShipEquipPool configShipEquipPool = new ConfigShipEquipPool();
+    public List<CfgShipVo> configShipPool = new List<CfgShipVo>();
 
     public Dictionary<int, string> errCodeTexts = new Dictionary<int, string>();
     public Dictionary<int, string> gameStartTexts = new Dictionary<int, string>();
@@ -45,6 +46,7 @@ public class StaticDataPool
         cfgTowerEventVoDataPool.configs = Read<CfgTowerEventVo>("cfgTowerEventVoDataPool");
         configShipBuffPool._datapool = ToDic(Read<cfg_ship_buff>("configShipBuffPool"), t => t.id);
         configShipEquipPool._datapool = Read<CfgShipEquipVo>("configShipEquipPool");
+        configShipPool = Read<CfgShipVo>("configShipPool");
         errCodeTexts = ReadTexts("errCodeTexts");
         gameStartTexts = ReadTexts("gameStartTexts");
     }

@@ -32,6 +32,7 @@ public class GameMain : MonoBehaviour
     void Awake()
     {
         Instance = this;
+        evt.AddListener(Opcodes.RESPONSE_CACHE, dataPool.OnCache);
         ReadSettings();
     }
 

@@ -193,7 +193,7 @@ public static class GameTools
 
     public static void JustShowItemIcon(UI2DSprite sprite, int icon)
     {
-        sprite.sprite2D = LoadAssetIconByType(ResourcePath.Icon.itemPicPrePath + "/" + icon, ResourceCommon.MainDirectType.IconItem);
+        sprite.sprite2D = LoadAssetIconByType(ResourcePath.Icon.itemPicPrePath + icon, ResourceCommon.MainDirectType.IconItem);
     }
 
     public static void ShowItemQualityIcon(UI2DSprite sprite, int itemId)

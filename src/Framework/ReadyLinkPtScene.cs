@@ -24,10 +24,22 @@ public class ReadyLinkPtScene : BaseScene
         extract.mStart();
     }
 
+    /// <summary>
+    /// The tables load (the update prompt shows their texts), then the version check and update.
+    /// </summary>
     private void OnExtractFinish(ResourceExtracManager extract)
     {
-        // The version check and update come in here; then the tables load and the platform
-        // login shows.
+        Singleton<StaticDataPool>.Instance.Load();
+        ResourceUpdateManager update = UnitySingleton<ResourceUpdateManager>.Instance;
+        update.updateFinishSignal = OnUpdateFinish;
+        update.mStart();
+    }
+
+    /// <summary>
+    /// After the version check and update: the tables load again and the platform login shows.
+    /// </summary>
+    private void OnUpdateFinish()
+    {
         Singleton<StaticDataPool>.Instance.Load();
         Messenger.Broadcast(((int)ET.UIClosePTLoginShowRegist).ToString());
     }

@@ -5,7 +5,7 @@ public class ResourcePath
 {
     public class Icon
     {
-        public static string itemPicPrePath = "Icon/item";
+        public static string itemPicPrePath = "Icon/item/";
         public static string titleIconprePath = "Icon/title";
         public static string shipPrePath = "Icon/ship";
     }

@@ -54,12 +54,12 @@ public class SceneMgr : Singleton<SceneMgr>
 
     public void CreateCommandPanel(CommonReward reward, Action callback)
     {
-        CreateBox("CommandPanel", string.Empty, delegate(object o) { if (callback != null) callback(); }, null);
+        CreateBox("CommandPanel", "gold " + reward.gold + ", arena score " + reward.arenaScore, delegate(object o) { if (callback != null) callback(); }, null);
     }
 
     public void ShowGetSoul(int soulId, Action callback)
     {
-        CreateBox("GetSoulPanel", soulId.ToString(), delegate(object o) { if (callback != null) callback(); }, null);
+        CreateBox("GetSoulPanel", GameMain.Instance.staticDataPool.configHeroPool.GetConfigHeroVo(soulId).name, delegate(object o) { if (callback != null) callback(); }, null);
     }
 
     private GameObject CreateBox(string name, string content, Callback<object> sureCall, object sureArg)

@@ -1,7 +1,10 @@
+using ProtoBuf;
+
 /// <summary>
 /// A hero the player owns: db id, config id (soulId), level, quality, outfit and the power the
 /// server gives it without equipment.
 /// </summary>
+[ProtoContract(ImplicitFields = ImplicitFields.AllPublic)]
 public class CacheSoul
 {
     public long id;

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using LitJson;
 using UnityEngine;
 
 /// <summary>
@@ -12,7 +14,14 @@ public class NoticeData
         get { return Singleton<NoticeData>.Instance; }
     }
 
-    public List<noticeInfo> notices = new List<noticeInfo>();
+    public List<noticeInfo> notices;
+
+    // The notices of Assets/StreamingAssets/settings.json, shown before the server login.
+    public NoticeData()
+    {
+        JsonData settings = JsonMapper.ToObject(File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "settings.json")));
+        notices = JsonMapper.ToObject<List<noticeInfo>>(settings["notices"].ToJson());
+    }
 
     /// <summary>
     /// True when there are notices and "don't show again" (POP_NOTICE_MARK) was not ticked today.

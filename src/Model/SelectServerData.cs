@@ -30,6 +30,7 @@ public class SelectServerData
 
     public int getGameIndex(WsServerUnit server)
     {
-        return gameSever.IndexOf(server);
+        // No server picked yet: the first, which the login panel falls back to.
+        return server == null ? 0 : gameSever.IndexOf(server);
     }
 }

@@ -1,9 +1,11 @@
 using System.Collections.Generic;
 using com.torlebex.xxjn.proto;
+using ProtoBuf;
 
 /// <summary>
 /// One tower floor: its guard (arenaUnit), its state, and the events its box offers.
 /// </summary>
+[ProtoContract(ImplicitFields = ImplicitFields.AllPublic)]
 public class TowerNodeModel
 {
     public enum CurState

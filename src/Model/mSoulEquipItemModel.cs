@@ -39,8 +39,8 @@ public class mSoulEquipItemModel : PropertyMgr
                 GetProp<string>("iconQuality").Value = vo.quality.ToString();
                 continue;
             }
-            // Alike items (same id, level and wearer) share one cell.
-            EquipCellModel cell = curBackItems.Find(c => c.item.itemId == it.itemId && c.item.level == it.level && c.item.ownerId == it.ownerId);
+            // Alike items (same id and level) share one cell, whoever wears them.
+            EquipCellModel cell = curBackItems.Find(c => c.item.itemId == it.itemId && c.item.level == it.level);
             if (cell == null)
             {
                 curBackItems.Add(new EquipCellModel(it));

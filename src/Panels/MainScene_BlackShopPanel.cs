@@ -1,3 +1,4 @@
-public class MainScene_BlackShopPanel : PanelUnit
+public class MainScene_BlackShopPanel : BaseShopPanel
 {
+    public MainScene_BlackShopPanel() : base(Opcodes.REQUEST_GETBLACKSTORE, Opcodes.RESPONSE_GETBLACKSTORE, UI.DragItem.blackStoreItem) { }
 }

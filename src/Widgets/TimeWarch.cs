@@ -7,7 +7,7 @@ using UnityEngine;
 public class TimeWarch : MonoBehaviour
 {
     public UILabel txt_time;
-    private float endAt;
+    private double endAt;
     private bool running;
     private Action onEnd;
     private string prefix = string.Empty;
@@ -27,7 +27,7 @@ public class TimeWarch : MonoBehaviour
         this.suffix = suffix;
         this.showDay = showDay;
         this.hideOnEnd = hideOnEnd;
-        endAt = Time.time + (float)seconds;
+        endAt = Time.time + seconds;
         running = true;
         ShowTime(seconds);
     }
@@ -43,7 +43,7 @@ public class TimeWarch : MonoBehaviour
         {
             return;
         }
-        float left = endAt - Time.time;
+        double left = endAt - Time.time;
         if (left > 0)
         {
             ShowTime(Math.Ceiling(left));

@@ -5,5 +5,6 @@ public class UI2DSprite : UIWidget
 {
     public Sprite sprite2D;
 
-    public override string ScreenValue() { return sprite2D != null ? sprite2D.name : null; }
+    // A black sprite (a locked or missing thing) says so.
+    public override string ScreenValue() { return sprite2D != null ? sprite2D.name + (color.Equals(Color.black) ? " (black)" : "") : null; }
 }

@@ -1,8 +1,16 @@
-// Stands in for Unity's AudioSource: nothing is heard.
+// Stands in for Unity's AudioSource: nothing is heard; each clip played is logged and kept in played.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
     public class AudioSource : Behaviour
     {
-        public void PlayOneShot(AudioClip clip) { }
+        public static List<string> played = new List<string>();
+
+        public void PlayOneShot(AudioClip clip)
+        {
+            Debug.Log("sound " + clip.name);
+            played.Add(clip.name);
+        }
     }
 }

@@ -27,6 +27,9 @@ namespace UnityEngine
                 GameObject go = Prefab(path);
                 return go == null ? null : go.GetComponent(type);
             }
+            // A ScriptableObject comes from <path>.json when there is one.
+            string json = Path.Combine(Application.dataPath, "Resources", path + ".json");
+            if (typeof(ScriptableObject).IsAssignableFrom(type) && File.Exists(json)) return (Object)JsonMapper.ToObject(File.ReadAllText(json), type);
             return Placeholder(type, path);
         }
 

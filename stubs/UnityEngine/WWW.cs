@@ -14,11 +14,12 @@ namespace UnityEngine
         byte[] data;
         string mError;
         volatile bool done;
+        Task task;
 
         public WWW(string url)
         {
             this.url = url;
-            if (url.StartsWith("http://") || url.StartsWith("https://")) Task.Run(() => Download());
+            if (url.StartsWith("http://") || url.StartsWith("https://")) task = Task.Run(() => Download());
             else Read();
         }
 
@@ -40,6 +41,9 @@ namespace UnityEngine
             catch (Exception e) { mError = e.GetBaseException().Message; }
             done = true;
         }
+
+        // The player loop waits for the download, as a slow frame would, so runs do not depend on timing.
+        internal void Wait() { if (task != null) task.Wait(); }
 
         public bool isDone { get { return done; } }
 

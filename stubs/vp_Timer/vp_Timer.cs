@@ -10,7 +10,8 @@ public partial class vp_Timer : MonoBehaviour
 
     public static void In(float delay, Action callback, Handle timerHandle = null)
     {
-        if (runner == null) runner = new GameObject("vp_Timer").AddComponent<vp_Timer>();
+        // A new runner (first use, or the old one went with its scene) drops the old world's timers.
+        if (runner == null) { timers.Clear(); runner = new GameObject("vp_Timer").AddComponent<vp_Timer>(); }
         Handle h = timerHandle ?? new Handle();
         h.Cancel();
         h.callback = callback;

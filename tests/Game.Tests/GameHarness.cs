@@ -41,7 +41,7 @@ public static class GameHarness
         {
             unit.port = port;
         }
-        return PlayerLoop.Execute("wait 1");
+        return PlayerLoop.Execute("wait 3");
     }
 
     /// <summary>The main scene, connected to the server stand-in, as after picking a role.</summary>

@@ -19,8 +19,7 @@ public class PlatformTests : IDisposable
     public PlatformTests()
     {
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-        PlayerLoop.Reset();
-        new GameObject("GameMain").AddComponent<GameMain>();
+        GameHarness.Start();
         pool = GameMain.Instance.dataPool;
         pool.acountInfo.rolerId = 0;
         SelectServerData.WsServerUnit server = SelectServerData.Instance.gameSever.FindLast(s => s.sId == 2);

@@ -1,10 +1,13 @@
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 
 namespace CyraNia.Resource
 {
     /// <summary>
     /// Loads assets once, one ResourceUnit each, counted per user; a unit is dropped when released.
+    /// With UsedAssetBundle the asset comes from the bundle "<path>.unity3d" in the persistent
+    /// folder, unloaded on the last release; else from Resources.
     /// </summary>
     public class ResourcesManager : UnitySingleton<ResourcesManager>
     {
@@ -16,7 +19,18 @@ namespace CyraNia.Resource
             ResourceUnit unit;
             if (!units.TryGetValue(path, out unit))
             {
-                unit = new ResourceUnit(path, null, Resources.Load<Sprite>(path), path, ResourceType.ASSET, directType);
+                AssetBundle bundle = null;
+                Object asset;
+                if (UsedAssetBundle)
+                {
+                    bundle = AssetBundle.CreateFromFile(ResourceCommon.getPersistPath(path + ".unity3d"));
+                    asset = bundle == null ? null : bundle.Load(Path.GetFileName(path), typeof(Sprite));
+                }
+                else
+                {
+                    asset = Resources.Load<Sprite>(path);
+                }
+                unit = new ResourceUnit(path, bundle, asset, path, ResourceType.ASSET, directType);
                 units[path] = unit;
             }
             unit.Add_Reference();

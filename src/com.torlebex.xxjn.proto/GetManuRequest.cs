@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace com.torlebex.xxjn.proto
+{
+    [ProtoContract]
+    public class GetManuRequest
+    {
+    }
+}

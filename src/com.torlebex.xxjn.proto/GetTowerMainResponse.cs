@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace com.torlebex.xxjn.proto
+{
+    [ProtoContract]
+    public class GetTowerMainResponse
+    {
+        [ProtoMember(1)] public List<TowerNodeModel> nodes = new List<TowerNodeModel>();
+    }
+}

@@ -1,0 +1,184 @@
+using System.IO;
+using System.Threading;
+using com.torlebex.xxjn.proto;
+using LitJson;
+using UnityEngine;
+using Xunit;
+
+public class ArenaTests
+{
+    const string P = "MainScene/100/jingjiPanel/";
+    const string Box = "MainScene/300/ConfirmPanel/";
+    FixtureServer server;
+    DataPool pool;
+
+    // Answers come in real time: give them a moment between frames.
+    static string Do(string cmd)
+    {
+        string s = GameHarness.Do(cmd);
+        for (int i = 0; i < 3; i++)
+        {
+            Thread.Sleep(60);
+            s = GameHarness.Do("show");
+        }
+        Thread.Sleep(60);
+        return s;
+    }
+
+    int Sent(int opcode)
+    {
+        lock (server.received)
+        {
+            return server.received.FindAll(r => r.Key == opcode).Count;
+        }
+    }
+
+    static GetArenaMainResponse Answer()
+    {
+        return JsonMapper.ToObject<GetArenaMainResponse>(JsonMapper.ToObject(File.ReadAllText("stubs/GameServer/sample.json"))["70"][0]["fields"].ToJson());
+    }
+
+    // The main scene with three heroes, VIP 3, the arena opened from the main menu; fixture: the
+    // sample's text changed by the replacements (a server of its own).
+    string Open(params string[] replace)
+    {
+        GameHarness.EnterMainScene();
+        server = GameHarness.server;
+        if (replace.Length > 0)
+        {
+            string text = File.ReadAllText("stubs/GameServer/sample.json");
+            for (int i = 0; i < replace.Length; i += 2) text = text.Replace(replace[i], replace[i + 1]);
+            server = new FixtureServer(text);
+            UnitySingleton<NetworkManager>.Instance.Connect("127.0.0.1", server.Start(0));
+        }
+        pool = GameMain.Instance.dataPool;
+        for (int i = 1; i <= 3; i++) pool.herosDic[10 + i] = new CacheSoul() { id = 10 + i, soulId = 100 + i, quality = 2 + i };
+        pool.roleModel.vipLv = 3;
+        pool.roleInfo.diamond = 500;
+        string s = Do("click MainScene/100/MainUI2/Btn_MainScene_ArenaPanel");
+        for (int i = 0; i < 30 && !s.Contains("paimingText"); i++) s = Do("show");
+        return s;
+    }
+
+    [Fact]
+    public void MainMenuOpensTheArenaWithTheServersAnswer()
+    {
+        string s = Open();
+        Assert.Equal(0, server.Request<GetArenaMainRequest>(70).type);
+        foreach (string line in new string[] { "Left/Sprite/zhandouliText = 12000", "Left/rank/paimingText = 57", "Left/rank/lishizuigaoText = 3",
+            "Left/rank/junxian/junxianText = Corporal", "Left/daily/fame = 150/300", "Left/daily/gold = 200", "Left/rank/reward = 50",
+            "Left/rank/rankingUpNum = 6", "Right/Sprite/shengyuText = 3/8", "Right/Sprite/recover_lab = Next attempt in 00:29:5",
+            "Left/fangshoudui/HeroIconPos1/ArenaScene_Fomation_LevelUnit/icon = Icon/soul/102", "Left/fangshoudui/tujianK2/lab_can_use = Free",
+            "Right/duishouL/duishou0/name = Bolt", "Right/duishouL/duishou2/rank = 50", "titleReward/BoxCollider = Claim title reward" })
+        {
+            Assert.Contains(P + line, s);
+        }
+        Assert.DoesNotContain("HeroIconPos2", s);
+        Assert.DoesNotContain("CDText", s);
+        Assert.Equal(0, PlayerLoop.errorCount);
+    }
+
+    [Fact]
+    public void RefreshBuyAttemptRulesAndTitleReward()
+    {
+        Open();
+        Do("click " + P + "Right/fresh_btn");
+        Assert.Equal(1, server.Request<GetArenaMainRequest>(70).type);
+
+        Assert.Contains(Box + "Label = Use 1 Arena Ticket to restore attempts?", Do("click " + P + "Right/Sprite/recover_btn"));
+        Assert.Contains("MainScene/300/Tip = Not enough Arena Ticket", Do("click " + Box + "BtnSure"));
+        pool.itemsDic[28] = new CacheItem() { id = 28, itemId = 2002, num = 2 };
+        Assert.Contains(P + "Right/Sprite/recover_btn/challengeVolume_lab = 2", Do("click " + P + "Right/fresh_btn"));
+        int asked = Sent(70);
+        Do("click " + P + "Right/Sprite/recover_btn");
+        Do("click " + Box + "BtnSure");
+        Assert.Equal(1, Sent(78));
+        Assert.Equal(asked + 1, Sent(70));
+
+        string s = Do("click " + P + "guizheshuomingB");
+        Assert.Contains("rulePanel/rank = 57", s);
+        Assert.Contains("rulePanel/title = Corporal", s);
+        Assert.DoesNotContain("rulePanel", Do("click MainScene/300/rulePanel/BtnClose"));
+
+        Assert.Contains("MainScene/300/CommandPanel/Label = gold 200, arena score 20", Do("click " + P + "titleReward/BoxCollider"));
+        Assert.Equal(1, Sent(800));
+        Assert.DoesNotContain("titleReward", Do("click MainScene/300/CommandPanel/BtnSure"));
+        Assert.Equal(0, PlayerLoop.errorCount);
+    }
+
+    [Fact]
+    public void ResetCooldownBlockedChallengeAndTheTimersAskAgain()
+    {
+        string s = Open("\"atkNum\": 3", "\"atkNum\": 0", "\"atkCd\": 0", "\"atkCd\": 60");
+        Assert.Contains(P + "Right/Sprite/CDText = 00:5", s);
+        Do("click " + P + "Right/duishouL/duishou0/btn");
+        Assert.Equal(GameStateManager.LevelState.none, Singleton<GameStateManager>.Instance.curState);
+
+        pool.roleInfo.diamond = 5;
+        Assert.Contains(Box + "Label = Needs 10 diamonds. Top up?", Do("click " + P + "Right/Sprite/reset_btn"));
+        Do("click " + Box + "BtnCancel");
+        pool.roleInfo.diamond = 500;
+        Assert.Contains(Box + "Label = Pay 10 diamonds to clear the cooldown?", Do("click " + P + "Right/Sprite/reset_btn"));
+        pool.roleInfo.diamond = 9;
+        Assert.Contains("MainScene/300/Tip = Not enough diamonds (9)", Do("click " + Box + "BtnSure"));
+        pool.roleInfo.diamond = 500;
+        int asked = Sent(70);
+        Do("click " + P + "Right/Sprite/reset_btn");
+        Do("click " + Box + "BtnSure");
+        Assert.Equal(1, Sent(79));
+        Assert.Equal(asked + 1, Sent(70));
+
+        Do("wait 55");
+        Assert.Equal(asked + 1, Sent(70));
+        Do("wait 4");
+        Assert.Equal(asked + 2, Sent(70));
+
+        GetArenaMainResponse a = Answer();
+        a.atkNum = 8;
+        server.Push(2070, a);
+        Assert.Contains(P + "Right/Sprite/recover_lab = Attempts full", Do("show"));
+        server.Stop();
+    }
+
+    [Fact]
+    public void ChallengeLineUpRankingShopVipAndNewTitle()
+    {
+        Open();
+        Do("click " + P + "Right/duishouL/duishou0/btn");
+        ReadyFightModel m = pool.shareFightData.readyFightModel;
+        Assert.Equal(GameStateManager.LevelState.fightStart, Singleton<GameStateManager>.Instance.curState);
+        Assert.Equal(BattleType.BATTLE_ARENA, m.battleType);
+        Assert.Equal("Bolt", m.enemyName);
+        Assert.Equal(201, m.arena_atkId);
+        Assert.Equal(2, m.enemyMatrix.Count);
+        Assert.False(m.isToSaveJJCMatrix);
+
+        Do("click " + P + "Left/fangshoudui/tujianK2");
+        Assert.True(pool.shareFightData.readyFightModel.isToSaveJJCMatrix);
+        Assert.Equal("11,0,12,0,0,0", pool.shareFightData.persistentData.matrix);
+
+        pool.roleInfo.level = 9;
+        Assert.Contains("MainScene/300/Tip = The ranking opens at level 10", Do("click " + P + "paihangbangB"));
+        pool.roleInfo.level = 10;
+        string s = Do("click " + P + "paihangbangB");
+        Assert.Contains("paihangjiemian/caption = Ranking", s);
+        Assert.DoesNotContain("jingjiPanel", s);
+        Assert.Contains(P + "Left/rank/paimingText = 57", Do("click MainScene/100/paihangjiemian/BtnClose"));
+
+        int asked = Sent(70);
+        pool.roleModel.vipLv = 2;
+        Assert.Contains(P + "Right/Sprite/shengyuText = 3/7", Do("show"));
+        Assert.Equal(asked + 1, Sent(70));
+
+        GetArenaMainResponse a = Answer();
+        a.title = 3;
+        server.Push(2070, a);
+        Assert.Contains("rankLevelUpTipsPanel/title = Sergeant", Do("show"));
+        Assert.Equal(3, pool.roleModel.arenaTitle);
+
+        Do("click " + P + "duihuanB");
+        GroupListPanel shop = (GroupListPanel)SceneMgr.Instance.current.panels[PANEL_ID.MainScene_ShopPanel];
+        Assert.Equal(PANEL_ID.MainScene_AreanShopPanel, shop.default_panelId);
+        Assert.True(shop.isVisable);
+    }
+}

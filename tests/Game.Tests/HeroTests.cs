@@ -1,0 +1,171 @@
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Threading;
+using BlMobileUI;
+using com.torlebex.xxjn.proto;
+using LitJson;
+using UnityEngine;
+using Xunit;
+
+public class HeroTests
+{
+    const string D = "MainScene/100/jiniangshuxingjiemian/", S = D + "views/EquipView/", U = "MainScene/300/zhuangbeiqianghuav2/";
+
+    static string Do(string cmd) { return GameHarness.Do(cmd); }
+    static string Click(string path) { return Do("click " + path); }
+    static string Net(string path) { Click(path); return Show(); }
+    static string Show() { Thread.Sleep(300); return Do("show"); }
+
+    static int Sent(int opcode) { return GameHarness.server.received.FindAll(p => p.Key == opcode).Count; }
+    static void Tip(string text, string s) { Assert.Matches(@"MainScene/300/Tip(\[\d\])? = " + Regex.Escape(text), s); }
+    static T Req<T>(int opcode) { return GameHarness.server.Request<T>(opcode); }
+
+    // The fixture's role answer stored as LoginCtrl stores it; the hero opened from the main menu.
+    static string OpenHero(string name)
+    {
+        GameHarness.EnterMainScene();
+        RoleInfoResponse r = JsonMapper.ToObject<RoleInfoResponse>(JsonMapper.ToObject(File.ReadAllText("stubs/GameServer/sample.json"))["10"][0]["fields"].ToJson());
+        DataPool pool = GameMain.Instance.dataPool;
+        pool.roleInfo = r.role_info;
+        foreach (CacheSoul s in r.heros) pool.herosDic[s.id] = s;
+        foreach (CacheItem i in r.items) pool.itemsDic[i.id] = i;
+        Click("MainScene/100/MainUI2/Btn_MainScene_SoulPanel");
+        return Click("MainScene/100/jiniangjiemian/Grid/" + name);
+    }
+
+    [Fact]
+    public void HeroDetail_ShowsHero_StepsThroughHeroes_SwitchesTabs_TakesDressAndReformAnswers()
+    {
+        string s = OpenHero("Hero A");
+        int errors = PlayerLoop.errorCount;
+        Assert.Contains(D + "power = Power 1575\n" + D + "name = Hero A\n" + D + "type = Melee\n", s);
+        Assert.Contains(D + "stars/3 = star", s);
+        Assert.DoesNotContain("LeftArrows", s);
+
+        s = Click(D + "RightArrows");
+        Assert.Contains(D + "name = Hero B", s);
+        Assert.Contains("LeftArrows", s);
+        s = Click(D + "RightArrows");
+        Assert.Contains(D + "name = Hero C", s);
+        Assert.DoesNotContain("RightArrows", s);
+
+        s = Click(D + "Skill");
+        Assert.Equal(CurTab.Skill, Singleton<SoulCtrl>.Instance.curTab);
+        Assert.DoesNotContain("EquipView", s);
+        Assert.Contains(S + "Slots/Slot0", Click(D + "Equip"));
+
+        Click(D + "LeftArrows");
+        Click(D + "LeftArrows");
+        Click(S + "Slots/Slot1");
+        s = Net(S + "ReplaceView/Grid/Item25/installBtn");
+        Tip("Power 12000 + 230", s);
+        Assert.Contains(S + "Slots/Slot1/icon_property = Icon/item/1002", s);
+        Assert.Contains(D + "power = Power 1805", s);
+
+        GameHarness.server.Push(Opcodes.RESPONSE_CACHE, new CacheResponse { heros = { new CacheSoul { id = 11, soulId = 101, level = 12, quality = 4, battlePower = 1800 } } });
+        GameHarness.server.Push(RequestOpcode.R2055_REFORM_SOUL, new EmptyRequest());
+        s = Show();
+        Assert.Contains("MainScene/300/gaizaochenggong/name = Hero A\nMainScene/300/gaizaochenggong/power = Power 2105", s);
+        Tip("Power 12000 + 300", s);
+        Assert.Contains(D + "stars/4 = star", s);
+        Assert.Equal(errors, PlayerLoop.errorCount);
+    }
+
+    [Fact]
+    public void UpgradeEquip_ShowsCosts_SendsOnceOrTen_AnswerOpensConfirm_RefusesAtCapOrShort()
+    {
+        OpenHero("Hero A");
+        Click(S + "Slots/Slot0");
+        string s = Click(S + "UpgradeBtn");
+        Assert.Contains(U + "level = 5", s);
+        Assert.Contains(U + "materialNumOne = x1\n" + U + "costGoldOne = x600", s);
+        Assert.Contains(U + "materialNumTen1 = x3\n" + U + "costGoldTen = x1300\n" + U + "upgradetenBtn = Enhance x2", s);
+
+        s = Net(U + "upgradeBtn");
+        UpEquipLvRequest req = Req<UpEquipLvRequest>(Opcodes.REQUEST_UPEQUIPLVR);
+        Assert.Equal(21, req.id);
+        Assert.Equal(0, req.type);
+        Assert.Contains("MainScene/300/qianghuachenggong/name = Iron Sword\nMainScene/300/qianghuachenggong/level = lv.6\nMainScene/300/qianghuachenggong/gain = +1", s);
+        Assert.DoesNotContain(U, s);
+        s = Click("MainScene/300/qianghuachenggong/close");
+        Assert.Contains(U + "level = 6", s);
+        Assert.Contains(S + "Slots/Slot0/num_property = 6", s);
+
+        Net(U + "upgradetenBtn");
+        Assert.Equal(1, Req<UpEquipLvRequest>(Opcodes.REQUEST_UPEQUIPLVR).type);
+        Click("MainScene/300/qianghuachenggong/close");
+
+        DataPool pool = GameMain.Instance.dataPool;
+        pool.itemsDic[27].num = 1;
+        Tip("Needs 2 enhance stones", Click(U + "upgradeBtn"));
+        pool.itemsDic[27].num = 3;
+        pool.roleInfo.gold = 600;
+        Assert.Contains("MainScene/300/ConfirmPanel/Label = Not enough gold. Buy gold?", Click(U + "upgradetenBtn"));
+        SystemDataContant.curEquipLevelLimit = 6;
+        try
+        {
+            Tip("Already at the top level", Click(U + "upgradeBtn"));
+        }
+        finally
+        {
+            SystemDataContant.curEquipLevelLimit = 100;
+        }
+        Show();
+        Assert.Equal(2, Sent(Opcodes.REQUEST_UPEQUIPLVR));
+    }
+
+    [Fact]
+    public void EquipSlots_MarkWhatTheBagHolds_ReplaceListInstallsOrTipsTheLevel()
+    {
+        string s = OpenHero("Hero C");
+        // The weapon cell holds a copy worn by Hero B and a free one: the free copy counts.
+        Assert.Contains(S + "Slots/Slot0/jiahao = + can equip", s);
+        Assert.Contains(S + "Slots/Slot1/jiahao_red = + level too low", s);
+        Tip("No equipment for this slot", Click(S + "Slots/Slot2"));
+
+        Click(D + "LeftArrows");
+        s = Click(D + "LeftArrows");
+        Assert.Contains(S + "Slots/Slot0/num_property = 5", s);
+        s = Click(S + "Slots/Slot0");
+        string item = S + "ReplaceView/Grid/Item23/";
+        Assert.Contains(item + "num = x2\n" + item + "level = \n" + item + "needLevel = 1\n" + item + "pro = Attack 50\\n\n" + item + "user = Hero B\n" + item + "grid/icon = Icon/item/1001", s);
+        Assert.Contains(item + "installBtn = Replace", s);
+        Assert.Contains(S + "ReplaceView/Grid/Item26/lock = Locked", s);
+        Tip("Needs level 15", Click(S + "ReplaceView/Grid/Item26/installBtn"));
+        Assert.Equal(0, Sent(Opcodes.REQUEST_DRESSEQUIP));
+
+        s = Click(item + "installBtn");
+        Assert.DoesNotContain("ReplaceView", s);
+        Show();
+        DressEquipRequest req = Req<DressEquipRequest>(Opcodes.REQUEST_DRESSEQUIP);
+        Assert.Equal(23, req.equipDbId);
+        Assert.Equal(11, req.soulDbId);
+    }
+
+    static void PartList(ItemType part)
+    {
+        GameTools.OpenPanelID(PANEL_ID.MainScene_zhuangBeiPanel, p => ((mMotherShipZhuangBeiPanel)p).part = part);
+    }
+
+    [Fact]
+    public void PartCells_LitWhenOwned_OpenOrigin_FormationHeroesFromTheServer()
+    {
+        OpenHero("Hero A");
+        PartList(ItemType.Helmet);
+        string cell = "MainScene/200/mujianzhuangpeiPanel/Grid/ShipEquipSelectGrid(Clone)";
+        Assert.Contains(cell + "/icon = Icon/item/1003", Do("show"));
+        Assert.Equal(0f, PlayerLoop.Find(cell).GetComponent<mSelectPartEquipSelectListCell>().itemIcon.color.r);
+        Assert.Contains("MainScene/300/huodetujin/name = Guard Helmet", Click(cell));
+        GameTools.ClosePanelID(PANEL_ID.MainScene_zhuangBeiPanel);
+        PartList(ItemType.Armor);
+        Assert.Equal(1f, PlayerLoop.Find(cell).GetComponent<mSelectPartEquipSelectListCell>().itemIcon.color.r);
+
+        GameTools.OpenPanelID(PANEL_ID.FriendPanel_FriendInfoPanel, p => ((FriendPanel_FriendInfoPanel)p).roleId = 2);
+        string s = Show();
+        Assert.Equal(2, Req<RoleInfoRequest>(Opcodes.REQUEST_FRIEND_GET_ROLE_INFO).rolerId);
+        string hero = "MainScene/200/chatList/Grid/ReadyFightScene_ZhuZhengSoulGrid(Clone)/";
+        Assert.Contains(hero + "avator = Icon/soul/101\n" + hero + "quality = Icon/quality/4\n" + hero + "level = 30\n" + hero + "power = 3000", s);
+        Assert.Contains(hero + "stars/4 = star", s);
+        Assert.Contains("(Clone)[1]/avator = Icon/soul/103", s);
+    }
+}
