@@ -1,4 +1,3 @@
-using UnityEngine;
 using com.torlebex.xxjn.proto;
 
 /// <summary>
@@ -29,11 +28,9 @@ public class GuildResWarPanel : PanelUnit
         {
             NGUITools.Destroy(grid.transform.GetChild(i).gameObject);
         }
-        for (int i = 0; i < res.guilds.Count; i++)
+        foreach (WarGuild guild in res.guilds)
         {
-            GameObject go = GameTools.AddChild(grid.gameObject, UI.DragItem.prePath + "/" + UI.DragItem.GuildResWarItem);
-            go.name = "guild" + i;
-            go.GetComponent<GuildResWarItem>().initView(res.guilds[i]);
+            GameTools.AddChild(grid.gameObject, UI.DragItem.prePath + "/" + UI.DragItem.GuildResWarItem).GetComponent<GuildResWarItem>().initView(guild);
         }
         grid.Reposition();
     }

@@ -76,25 +76,25 @@ public class GuildWarTests
     [Fact]
     public void WarListInfoKillBannerAndResult()
     {
-        string s = Enter("Guild_Res_War_Panel", "guild1/num1");
-        string list = "MainScene/200/guild_res_war_pan1/guilds/";
-        Assert.Contains(list + "guild0/name1 = Iron Wolves", s);
-        Assert.Contains(list + "guild0/ectypeIcon/Sprite = Icon/emblem/frame2", s);
-        Assert.Contains(list + "guild1/num1 = 300", s);
+        string s = Enter("Guild_Res_War_Panel", "GuildResWarItem(Clone)[1]/num1");
+        string list = "MainScene/200/guild_res_war_pan1/guilds/GuildResWarItem(Clone)";
+        Assert.Contains(list + "/name1 = Iron Wolves", s);
+        Assert.Contains(list + "/ectypeIcon/Sprite = Icon/emblem/frame2", s);
+        Assert.Contains(list + "[1]/num1 = 300", s);
 
         // The pick is stored and asked for; both sides show, then the fixture's kill and result.
-        s = Net("click " + list + "guild1", "killFx = ");
+        s = Net("click " + list + "[1]", "killFx = ");
         Assert.Equal("Red Hawks", GameMain.Instance.dataPool.mGuildManager.mGuildModel.curSelectmodel.name);
         Assert.Equal("Red Hawks", GameHarness.server.Request<WarGuild>(Opcodes.REQUEST_GUILD_SHOW_READY_BATTLE).name);
-        string atk = Info + "attackers/GuildResWarAtkItem(Clone)/";
-        string def = Info + "defenders/GuildResWarDefItem(Clone)/";
+        string atk = Info + "attackers/GuildResWarAtkItem(Clone)";
+        string def = Info + "defenders/GuildResWarDefItem(Clone)";
         Assert.Contains(Info + "guildName = Red Hawks", s);
-        Assert.Contains(atk + "roleName = Me", s);
-        Assert.Contains(atk + "roleName = Ally", s);
-        Assert.Single(Lines(s, atk + "tip = "));
-        Assert.Equal(new string[] { "gedou1", "tuji1", "zhuangjia1" }, Lines(s, atk + "job"));
-        Assert.Equal(new string[] { "zhuangjia1", "tuji1", "gedou1" }, Lines(s, def + "job"));
-        Assert.Equal(new string[] { "2000", "1900", "700" }, Lines(s, def + "heroes/GuildResWarHeroGrid(Clone)/power"));
+        Assert.Contains(atk + "/roleName = Me", s);
+        Assert.Contains(atk + "[1]/roleName = Ally", s);
+        Assert.Single(Lines(s, atk, "/tip = "));
+        Assert.Equal(new string[] { "gedou1", "tuji1", "zhuangjia1" }, Lines(s, atk, "/jobIcon"));
+        Assert.Equal(new string[] { "zhuangjia1", "tuji1", "gedou1" }, Lines(s, def, "/jobIcon"));
+        Assert.Equal(new string[] { "2000", "1900", "700" }, Lines(s, def, "/power"));
         Assert.Contains(Info + "killFx = Me: 2 kills in a row", s);
         Assert.Contains(Info + "killFx/roleName/roleIcon = Icon/lihui/101", s);
         s = Net("show", "result/");
@@ -113,13 +113,13 @@ public class GuildWarTests
         Assert.Equal(0, PlayerLoop.errorCount);
     }
 
-    // The values of the screen lines whose path starts with prefix.
-    static string[] Lines(string screen, string prefix)
+    // The values of the screen lines that start with prefix and hold part.
+    static string[] Lines(string screen, string prefix, string part)
     {
         System.Collections.Generic.List<string> r = new System.Collections.Generic.List<string>();
         foreach (string l in screen.Split('\n'))
         {
-            if (l.StartsWith(prefix))
+            if (l.StartsWith(prefix) && l.Contains(part))
             {
                 r.Add(l.Substring(l.IndexOf(" = ") + 3));
             }
