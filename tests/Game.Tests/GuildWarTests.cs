@@ -44,9 +44,9 @@ public class GuildWarTests
         // Running: recall only after the confirm.
         GameHarness.Do("click " + Def + "slot0/Btn");
         GameHarness.Do("click MainScene/300/ConfirmPanel/BtnCancel");
-        Assert.Null(GameHarness.server.Request<DefenceSoulRequest>(Opcodes.REQUEST_GUILD_REMOVE_DEF_SOUL));
         GameHarness.Do("click " + Def + "slot0/Btn");
         s = Net("click MainScene/300/ConfirmPanel/BtnSure", Def + "slot0/Btn = Send");
+        Assert.Single(GameHarness.server.received.FindAll(r => r.Key == Opcodes.REQUEST_GUILD_REMOVE_DEF_SOUL));
         Assert.Equal(11, GameHarness.server.Request<DefenceSoulRequest>(Opcodes.REQUEST_GUILD_REMOVE_DEF_SOUL).pid);
         Assert.Contains(Def + "slot0/Btn = Send", s);
 
