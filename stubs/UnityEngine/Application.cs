@@ -34,7 +34,7 @@ namespace UnityEngine
             get
             {
                 string p = Environment.GetEnvironmentVariable("GAME_PERSISTENT_PATH");
-                if (string.IsNullOrEmpty(p)) p = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".xxjn");
+                if (string.IsNullOrEmpty(p)) p = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".game-client");
                 Directory.CreateDirectory(p);
                 return p;
             }
