@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Threading;
 using UnityEngine;
 
 /// <summary>
@@ -57,6 +58,14 @@ public static class GameHarness
     public static string Do(string command)
     {
         return PlayerLoop.Execute(command);
+    }
+
+    /// <summary>A command that asks the server, then the screen once the answer (real time) is in.</summary>
+    public static string Net(string command)
+    {
+        Do(command);
+        Thread.Sleep(300);
+        return Do("show");
     }
 
     /// <summary>Game-wide statics (singletons, events, sub-modules) start empty, as in a new process.</summary>

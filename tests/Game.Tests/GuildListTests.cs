@@ -15,9 +15,7 @@ public class GuildListTests
     // A command, then the server's answer (real time) and the screen.
     static string Do(string command)
     {
-        GameHarness.Do(command);
-        Thread.Sleep(300);
-        return GameHarness.Do("show");
+        return GameHarness.Net(command);
     }
 
     // The main scene as the fixture's role 1, then a main menu button and a guild screen button.

@@ -13,7 +13,7 @@ public class HeroTests
 
     static string Do(string cmd) { return GameHarness.Do(cmd); }
     static string Click(string path) { return Do("click " + path); }
-    static string Net(string path) { Click(path); return Show(); }
+    static string Net(string path) { return GameHarness.Net("click " + path); }
     static string Show() { Thread.Sleep(300); return Do("show"); }
 
     static int Sent(int opcode) { return GameHarness.server.received.FindAll(p => p.Key == opcode).Count; }

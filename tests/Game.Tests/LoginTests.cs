@@ -1,4 +1,3 @@
-using System.Threading;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
@@ -8,9 +7,6 @@ public class LoginTests
     const string P = "ReadyLinkPtScene/100/PlatformLogin/", L = "ReadyLinkPtScene/100/Login/", N = "ReadyLinkPtScene/300/Notice/";
 
     static string Do(string cmd) { return GameHarness.Do(cmd); }
-
-    // A command that reaches the server stand-in: its answer arrives on the network thread.
-    static string Net(string cmd) { Do(cmd); Thread.Sleep(300); return Do("show"); }
 
     static Color Colour(string path) { return PlayerLoop.Find(path).GetComponent<UILabel>().color; }
 
@@ -109,12 +105,12 @@ public class LoginTests
         Assert.Equal(new Color(9f / 255f, 1f, 0f), Colour(L + "Selected/State"));
         SelectServerData.WsServerUnit server = SelectServerData.Instance.curSelectServer;
         server.state = 1;
-        Net("click " + L + "BtnLogin");
+        GameHarness.Net("click " + L + "BtnLogin");
         server.state = 2;
-        Net("click " + L + "BtnLogin");
+        GameHarness.Net("click " + L + "BtnLogin");
         Assert.Empty(GameHarness.server.received);
         server.state = 3;
-        s = Net("click " + L + "BtnLogin");
+        s = GameHarness.Net("click " + L + "BtnLogin");
         LoginRequest req = GameHarness.server.Request<LoginRequest>(Opcodes.REQUEST_LOGIN_MSG);
         Assert.Equal("tester secret", req.user + " " + req.password);
         Assert.Equal("tester", GameMain.Instance.dataPool.loginVo.player.user);
@@ -150,10 +146,10 @@ public class LoginTests
     {
         ToLoginPanel();
         Do("click " + N + "kuang/BtnClose");
-        string s = Net("click " + L + "BtnLogin");
+        string s = GameHarness.Net("click " + L + "BtnLogin");
         string r = L + "Roles/Grid/CurRoleName(Clone)";
         Assert.Contains(r + "/Name = Aria\n" + r + "/Server = Server 1\n" + r + "[1]/Name = Bran\n" + r + "[1]/Server = Server 2", s);
-        s = Net("click " + r);
+        s = GameHarness.Net("click " + r);
         Assert.Equal(1, GameHarness.server.Request<RoleInfoRequest>(Opcodes.REQUEST_ROLE_INFO).rolerId);
         Assert.IsType<MainScene>(SceneMgr.Instance.current);
         Assert.Contains("MainScene/100/MainUI2/", s);

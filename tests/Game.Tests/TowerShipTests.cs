@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
 using LitJson;
@@ -14,16 +13,13 @@ public class TowerShipTests
 
     static string Do(string cmd) { return GameHarness.Do(cmd); }
 
-    // A command that reaches the server stand-in: its answer arrives on the network thread.
-    static string Net(string cmd) { Do(cmd); Thread.Sleep(300); return Do("show"); }
-
     static Vector3 At(string path) { return PlayerLoop.Find(path).transform.localPosition; }
 
     [Fact]
     public void TowerShowsItsNodesInTheirStatesAndPlacesAndAnEventIsPicked()
     {
         GameHarness.EnterMainScene();
-        string s = Net("click MainScene/100/MainUI2/Btn_TowerInitShowPanel");
+        string s = GameHarness.Net("click MainScene/100/MainUI2/Btn_TowerInitShowPanel");
         // States 4 (box opened, events), 2 (passed, box to open), 1 (to fight), 0 (locked: black).
         Assert.Contains(T + "1/TowerState/icon = Icon/soul/101\n" + T + "1/TowerState/kuang = Icon/headframe/1\n" + T + "1/TowerState/passSign = Passed\n" + T + "1/BoxState = open\n" + T + "1/eventState = Event\n", s);
         Assert.Contains(T + "2/TowerState/passSign = Passed\n" + T + "2/BoxState = open4\n" + T + "3/", s);
@@ -42,7 +38,7 @@ public class TowerShipTests
         s = Do("click " + T + "1/eventState");
         Assert.DoesNotContain(T + "1/eventState", s);
         Assert.Contains(E + "0/icon = Icon/TowerEvent/1\n" + E + "0/desc = Attack +10% on the next floor\n" + E + "1/icon = Icon/TowerEvent/2\n" + E + "1/desc = Restore 20% HP\n" + E + "2/icon = Icon/TowerEvent/3\n", s);
-        s = Net("click " + E + "1");
+        s = GameHarness.Net("click " + E + "1");
         Assert.Equal(2, GameHarness.server.Request<RecTowerEventRequest>(Opcodes.Request_RecTowerEvent).eventId);
         Assert.DoesNotContain(E, s);
         Assert.Equal(0, PlayerLoop.errorCount);
@@ -59,7 +55,7 @@ public class TowerShipTests
         Assert.DoesNotContain("u_motherShip", s);
 
         // Building ship 2: the effect plays with the ship's picture, then the picture shows owned.
-        s = Net("click " + H + "[1]");
+        s = GameHarness.Net("click " + H + "[1]");
         Assert.Equal(2, GameHarness.server.Request<CreateShipRequest>(Opcodes.REQUEST_CREATESHIP).shipId);
         Assert.Contains(H + "[1]/u_motherShip = u_motherShip\n" + H + "[1]/u_motherShipParicle = u_motherShipParicle\n", s);
         Assert.DoesNotContain(H + "[1]/icon", s);
