@@ -15,6 +15,8 @@ public class GameMain : MonoBehaviour
     /// <summary>An internal server skips the server-state check at login.</summary>
     public bool InternalServer;
     public string version;
+    /// <summary>The settings file as read at the start.</summary>
+    public JsonData settings;
     public string updateAddress;
     /// <summary>Network answers by opcode.</summary>
     public EventDispatcher evt = new EventDispatcher();
@@ -54,7 +56,7 @@ public class GameMain : MonoBehaviour
 
     private void ReadSettings()
     {
-        JsonData settings = JsonMapper.ToObject(File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "settings.json")));
+        settings = JsonMapper.ToObject(File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "settings.json")));
         platform_type = (PLATFORM_TYPE)System.Enum.Parse(typeof(PLATFORM_TYPE), (string)settings["platform_type"]);
         InternalServer = (bool)settings["internal_server"];
         version = (string)settings["version"];

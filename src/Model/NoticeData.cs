@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using LitJson;
 using UnityEngine;
 
@@ -19,8 +18,7 @@ public class NoticeData
     // The notices of Assets/StreamingAssets/settings.json, shown before the server login.
     public NoticeData()
     {
-        JsonData settings = JsonMapper.ToObject(File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "settings.json")));
-        notices = JsonMapper.ToObject<List<noticeInfo>>(settings["notices"].ToJson());
+        notices = JsonMapper.ToObject<List<noticeInfo>>(GameMain.Instance.settings["notices"].ToJson());
     }
 
     /// <summary>

@@ -1,7 +1,4 @@
-using System.IO;
 using EasyTouch;
-using LitJson;
-using UnityEngine;
 
 /// <summary>
 /// Receives the store SDK's Java-side answers (sent by method name with one string) and gives the
@@ -11,7 +8,6 @@ public class SDKConnect : UnitySingleton<SDKConnect>
 {
 	public string sid = string.Empty;
 	public long uid;
-	private string versionName;
 
 	// Login success, "sid,uid": the game server login follows.
 	public void OnLoginSuccess(string msg)
@@ -30,14 +26,9 @@ public class SDKConnect : UnitySingleton<SDKConnect>
 		Messenger.Broadcast(((int)ET.UIClosePTLoginShowRegist).ToString());
 	}
 
-	// The "version" of Assets/StreamingAssets/settings.json.
+	// The "version" of the settings.
 	public string getVersionName()
 	{
-		if (versionName == null)
-		{
-			JsonData settings = JsonMapper.ToObject(File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "settings.json")));
-			versionName = settings["version"].ToString();
-		}
-		return versionName;
+		return GameMain.Instance.version;
 	}
 }
