@@ -7,16 +7,12 @@ using UnityEngine;
 /// A shop: on show it asks the server for its store list and spawns one cell (itemPath) per entry
 /// in grid[0], named "Item" + pos; btns[0] closes it, and the shop group it may be a tab of.
 /// </summary>
-public class BaseShopPanel : PanelUnit
+public class BaseShopPanel : ItemListPanel
 {
-    private int getOpcode;
-    private int answerOpcode;
-    private string itemPath;
-
     public BaseShopPanel(int getOpcode, int answerOpcode, string itemPath)
     {
-        this.getOpcode = getOpcode;
-        this.answerOpcode = answerOpcode;
+        request = new Packet<EmptyRequest>(getOpcode);
+        answer = answerOpcode;
         this.itemPath = itemPath;
     }
 
@@ -25,22 +21,7 @@ public class BaseShopPanel : PanelUnit
         UIEventListener.Get(basePanel.btns[0]).onClick += OnCloseClick;
     }
 
-    public override void OnEnable()
-    {
-        GameMain.Instance.Send(new Packet<EmptyRequest>(getOpcode));
-    }
-
-    protected override void OnAddListener()
-    {
-        GameMain.Instance.evt.AddListener(answerOpcode, OnStoreList);
-    }
-
-    protected override void OnRemoveListener()
-    {
-        GameMain.Instance.evt.RemoveListener(answerOpcode, OnStoreList);
-    }
-
-    private void OnStoreList(object body)
+    protected override ArrayList Rows(object body)
     {
         GetStoreResponse res = UnitySingleton<NetworkManager>.Instance.Parse<GetStoreResponse>(body);
         ArrayList args = new ArrayList();
@@ -57,10 +38,12 @@ public class BaseShopPanel : PanelUnit
             vo.isHalfPrice = unit.isHalf;
             args.Add(new object[] { vo });
         }
-        GameMain.Instance.StartCoroutine(NGUITools.SpawnDragItems(basePanel.grid[0], args, itemPath, 1f, delegate(DragItemPanel item)
-        {
-            item.name = "Item" + ((BaseShopItem)item).storeVo.index;
-        }));
+        return args;
+    }
+
+    protected override void OnItem(DragItemPanel item)
+    {
+        item.name = "Item" + ((BaseShopItem)item).storeVo.index;
     }
 
     private void OnCloseClick(GameObject btn)
