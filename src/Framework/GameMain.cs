@@ -35,6 +35,8 @@ public class GameMain : MonoBehaviour
     {
         Instance = this;
         evt.AddListener(Opcodes.RESPONSE_CACHE, dataPool.OnCache);
+        // The first scene's SDKConnect object, which the store SDK's answers are sent to.
+        DontDestroyOnLoad(UnitySingleton<SDKConnect>.Instance.gameObject);
         ReadSettings();
     }
 

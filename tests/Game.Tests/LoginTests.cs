@@ -44,28 +44,29 @@ public class LoginTests
     }
 
     [Fact]
-    public void TencentShowsQQAndWeChatOthersLogInThroughTheSDK()
+    public void TencentAndStorePlatformsLogInThroughTheSDKToTheMainMenu()
     {
         GameHarness.Start();
         GameMain.Instance.platform_type = PLATFORM_TYPE.PLATFORM_TENCENT;
         PlatformManager.Initialize();
         SceneMgr.Instance.ChangeScene(SceneId.ReadyLinkPtScene);
-        string s = Do("wait 1");
-        Assert.DoesNotContain(P + "Texture", s);
-        Do("click " + P + "Tencent/BtnLoginWX");
-        Assert.Equal("com.game.sdk.tencent.TencentSdk.login(WX)", LastCall());
-        Do("click " + P + "Tencent/BtnLoginQQ");
-        Assert.EndsWith("login(QQ)", LastCall());
+        Assert.DoesNotContain(P + "Texture", Do("wait 1"));
+        string s = Do("click " + P + "Tencent/BtnLoginQQ");
+        Assert.Equal("com.game.sdk.tencent.TencentSdk.login(QQ)", LastCall());
+        Assert.Contains(L + "BtnLogin = Login", s);
 
         GameMain.Instance.platform_type = PLATFORM_TYPE.PLATFORM_UC;
         PlatformManager.Initialize();
-        AndroidJavaClass.calls.Clear();
         SceneMgr.Instance.ChangeScene(SceneId.ReadyLinkPtScene);
         s = Do("wait 1");
         Assert.DoesNotContain(P + "T", s);
         Assert.EndsWith(".login()", LastCall());
-        UnitySingleton<SDKConnect>.Instance.OnLoginSuccess("abc,42");
-        Assert.Contains(L + "BtnLogin = Login", Do("show"));
+        Assert.Contains(L + "Selected/Name = Server 1", s);
+        Do("click " + N + "kuang/BtnClose");
+        s = GameHarness.Net("click " + L + "BtnLogin");
+        Assert.Equal(AndroidJavaClass.TEST_SID, GameHarness.server.Request<LoginRequest>(Opcodes.REQUEST_LOGIN_MSG).sid);
+        s = GameHarness.Net("click " + L + "Roles/Grid/CurRoleName(Clone)");
+        Assert.IsType<MainScene>(SceneMgr.Instance.current);
     }
 
     [Fact]
