@@ -6,5 +6,6 @@ public class SystemDataContant
     public const int maxArenaTitle = 5;
     /// <summary>Defence slots on the arena panel (Left/fangshoudui/tujianK0..).</summary>
     public const int maxSoulDefendNumOfArena = 5;
-    public static int curEquipLevelLimit = 100;
+    /// <summary>Top equipment enhance level: the data's (configConstPool id 16).</summary>
+    public static int curEquipLevelLimit = 10;
 }

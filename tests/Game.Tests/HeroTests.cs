@@ -101,15 +101,8 @@ public class HeroTests
         pool.itemsDic[27].num = 3;
         pool.roleInfo.gold = 600;
         Assert.Contains("MainScene/300/ConfirmPanel/Label = Not enough gold. Buy gold?", Click(U + "upgradetenBtn"));
-        SystemDataContant.curEquipLevelLimit = 6;
-        try
-        {
-            Tip("Already at the top level", Click(U + "upgradeBtn"));
-        }
-        finally
-        {
-            SystemDataContant.curEquipLevelLimit = 100;
-        }
+        pool.itemsDic[21].level = 10;
+        Tip("Already at the top level", Click(U + "upgradeBtn"));
         Show();
         Assert.Equal(2, Sent(Opcodes.REQUEST_UPEQUIPLVR));
     }
