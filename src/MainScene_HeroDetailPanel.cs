@@ -80,7 +80,7 @@ public class MainScene_HeroDetailPanel : PanelUnit
     #endregion
         /// <summary>
         /// Position of the shown hero in mainSoulPanel.listHasHero; -1 until InitWidget finds a
-        /// match, and then the arrows are never refreshed.
+        /// match. The panel is not resident, so each opening loads it and finds the place again.
         /// </summary>
         private int index = -1;
       

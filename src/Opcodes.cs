@@ -227,8 +227,7 @@ public class Opcodes
     public const int REQUEST_GET_UNION_STORE = 261;			// 军团商店
     public const int REQUEST_BUY_UNION_STORE = 262;			// 购买军团商品
     public const int REQUEST_RESET_UNION_EMBLEM = 263;		// 刷新徽章商品
-    // Added (issue 7): the HuoXing (GuanDa) store had no codes here; its get and buy pair takes the
-    // free 264 and 265 beside the union store. Replies 2264 and 2265.
+    // The HuoXing (GuanDa) store: get its goods and buy one, beside the union store. Replies 2264 and 2265.
     public const int REQUEST_GET_GUANDA_STORE = 264;
     public const int REQUEST_BUY_GUANDA_STORE = 265;
 
@@ -571,7 +570,7 @@ public class Opcodes
     public const int RESPONSE_GET_UNION_STORE = 2261;			// 军团商店
     public const int RESPONSE_BUY_UNION_STORE = 2262;			// 购买军团商品
     public const int RESPONSE_RESET_UNION_EMBLEM = 2263;		// 刷新徽章商品
-    public const int RESPONSE_GET_GUANDA_STORE = 2264;         // added with 264, see above
+    public const int RESPONSE_GET_GUANDA_STORE = 2264;         // the HuoXing (GuanDa) store's goods
     public const int RESPONSE_BUY_GUANDA_STORE = 2265;
     //军团
     public const int RESPONSE_GUILD_CREATE      = 2220;             // 创建

@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// One panel of a scene. Its prefab (mResPath) is loaded on the first Show and placed on the layer
-/// UI.GetLayer gives for panelId; InitWidget runs once then. Listeners are added on show and
+/// UI.GetLayer gives for panelId; InitWidget runs then. A panel that is not resident is unloaded when
+/// hidden, so its next Show loads it and runs InitWidget again. Listeners are added on show and
 /// removed on hide; Init and Release run when the scene starts and ends.
 /// </summary>
 public class PanelUnit
@@ -76,6 +77,12 @@ public class PanelUnit
         OnRemoveListener();
         mRoot.SetActive(false);
         OnDisable();
+        // A panel that is not resident is unloaded: its next Show loads the prefab again.
+        if (!mResident)
+        {
+            Object.Destroy(mRoot);
+            mRoot = null;
+        }
     }
 
     private bool Load()

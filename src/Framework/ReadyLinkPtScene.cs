@@ -2,17 +2,18 @@ using EasyTouch;
 
 /// <summary>
 /// The login scene: resource update, platform login, server/login panel and notices. It starts
-/// with the resource panel and the first-launch extraction.
+/// with the resource panel and the first-launch extraction. Its panels are resident: they stay
+/// loaded when hidden.
 /// </summary>
 public class ReadyLinkPtScene : BaseScene
 {
     public override void Init(SceneId sceneId, params object[] sceneArgs)
     {
         base.Init(sceneId);
-        panels.Add(PANEL_ID.ResourceUpdate, new ResourceUpdatePanel() { panelId = PANEL_ID.ResourceUpdate, mResPath = UI.ResourceUpdate, sceneId = this.sceneId, sceneObj = this });
-        panels.Add(PANEL_ID.PlatformLoginUI, new PlatformLogin() { panelId = PANEL_ID.PlatformLoginUI, mResPath = UI.PlatformLoginUI, sceneId = this.sceneId, sceneObj = this });
-        panels.Add(PANEL_ID.ServerListUI, new Login() { panelId = PANEL_ID.ServerListUI, mResPath = UI.ServerListUI, sceneId = this.sceneId, sceneObj = this });
-        panels.Add(PANEL_ID.NoticePanel, new Notice() { panelId = PANEL_ID.NoticePanel, mResPath = UI.NoticePanel, sceneId = this.sceneId, sceneObj = this });
+        panels.Add(PANEL_ID.ResourceUpdate, new ResourceUpdatePanel() { panelId = PANEL_ID.ResourceUpdate, mResPath = UI.ResourceUpdate, mResident = true, sceneId = this.sceneId, sceneObj = this });
+        panels.Add(PANEL_ID.PlatformLoginUI, new PlatformLogin() { panelId = PANEL_ID.PlatformLoginUI, mResPath = UI.PlatformLoginUI, mResident = true, sceneId = this.sceneId, sceneObj = this });
+        panels.Add(PANEL_ID.ServerListUI, new Login() { panelId = PANEL_ID.ServerListUI, mResPath = UI.ServerListUI, mResident = true, sceneId = this.sceneId, sceneObj = this });
+        panels.Add(PANEL_ID.NoticePanel, new Notice() { panelId = PANEL_ID.NoticePanel, mResPath = UI.NoticePanel, mResident = true, sceneId = this.sceneId, sceneObj = this });
     }
 
     public override void Start()

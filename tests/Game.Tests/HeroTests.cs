@@ -48,13 +48,17 @@ public class HeroTests
         s = Click(D + "RightArrows");
         Assert.Contains(D + "name = Hero C", s);
         Assert.DoesNotContain("RightArrows", s);
+        // Closed and opened on another hero: the arrows of its own place.
+        Click(D + "fanghuiB");
+        s = Click("MainScene/100/jiniangjiemian/Grid/Hero B");
+        Assert.Contains(D + "name = Hero B\n", s);
+        Assert.Contains(D + "LeftArrows = <\n" + D + "RightArrows", s);
 
         s = Click(D + "Skill");
         Assert.Equal(CurTab.Skill, Singleton<SoulCtrl>.Instance.curTab);
         Assert.DoesNotContain("EquipView", s);
         Assert.Contains(S + "Slots/Slot0", Click(D + "Equip"));
 
-        Click(D + "LeftArrows");
         Click(D + "LeftArrows");
         Click(S + "Slots/Slot1");
         s = Net(S + "ReplaceView/Grid/Item25/installBtn");
@@ -135,27 +139,20 @@ public class HeroTests
         Assert.Equal(11, req.soulDbId);
     }
 
-    static void PartList(ItemType part)
-    {
-        GameTools.OpenPanelID(PANEL_ID.MainScene_zhuangBeiPanel, p => ((mMotherShipZhuangBeiPanel)p).part = part);
-    }
-
     [Fact]
     public void PartCells_LitWhenOwned_OpenOrigin_FormationHeroesFromTheServer()
     {
         OpenHero("Hero A");
-        PartList(ItemType.Helmet);
+        Click(D + "fanghuiB");
         string cell = "MainScene/200/mujianzhuangpeiPanel/Grid/ShipEquipSelectGrid(Clone)";
-        Assert.Contains(cell + "/icon = Icon/item/1003", Do("show"));
-        Assert.Equal(0f, PlayerLoop.Find(cell).GetComponent<mSelectPartEquipSelectListCell>().itemIcon.color.r);
-        Assert.Contains("MainScene/300/huodetujin/name = Guard Helmet", Click(cell));
-        GameTools.ClosePanelID(PANEL_ID.MainScene_zhuangBeiPanel);
-        PartList(ItemType.Armor);
-        Assert.Equal(1f, PlayerLoop.Find(cell).GetComponent<mSelectPartEquipSelectListCell>().itemIcon.color.r);
+        string s = Click("MainScene/100/MainUI2/Btn_MainScene_zhuangBeiPanel");
+        Assert.Contains(cell + "/icon = Icon/item/1001\n", s);
+        Assert.Contains(cell + "[2]/icon = Icon/item/1011 (black)", s);
+        Assert.Contains("MainScene/300/huodetujin/name = Ion Cannon", Click(cell + "[2]"));
 
-        GameTools.OpenPanelID(PANEL_ID.FriendPanel_FriendInfoPanel, p => ((FriendPanel_FriendInfoPanel)p).roleId = 2);
-        string s = Show();
-        Assert.Equal(2, Req<RoleInfoRequest>(Opcodes.REQUEST_FRIEND_GET_ROLE_INFO).rolerId);
+        s = Click("MainScene/100/MainUI2/Btn_FriendPanel_FriendInfoPanel");
+        s = Show();
+        Assert.Equal(1, Sent(Opcodes.REQUEST_FRIEND_GET_ROLE_INFO));
         string hero = "MainScene/200/chatList/Grid/ReadyFightScene_ZhuZhengSoulGrid(Clone)/";
         Assert.Contains(hero + "avator = Icon/soul/101\n" + hero + "quality = Icon/quality/4\n" + hero + "level = 30\n" + hero + "power = 3000", s);
         Assert.Contains(hero + "stars/4 = star", s);

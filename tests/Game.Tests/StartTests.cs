@@ -34,9 +34,18 @@ public class StartTests
         screen = GameHarness.Do("click MainScene/100/MainUI2/Btn_MainScene_ArenaPanel");
         Assert.True(arena.isVisable);
         Assert.Same(scene.GetLayer(100), arena.mRoot.transform.parent);
-        Assert.Contains("MainScene/100/" + arena.mRoot.name + "/", screen);
+        string name = arena.mRoot.name;
+        Assert.Contains("MainScene/100/" + name + "/", screen);
         GameTools.ClosePanelID(PANEL_ID.MainScene_ArenaPanel);
-        Assert.DoesNotContain("MainScene/100/" + arena.mRoot.name + "/", GameHarness.Do("show"));
+        Assert.DoesNotContain("MainScene/100/" + name + "/", GameHarness.Do("show"));
+        // Not resident: unloaded when hidden; a resident panel stays loaded.
+        Assert.Null(arena.mRoot);
+        arena.mResident = true;
+        GameTools.OpenPanelID(PANEL_ID.MainScene_ArenaPanel);
+        GameObject root = arena.mRoot;
+        GameTools.ClosePanelID(PANEL_ID.MainScene_ArenaPanel);
+        Assert.Same(root, arena.mRoot);
+        arena.mResident = false;
 
         GameTools.ClosePanelID(PANEL_ID.MainUI2);
         Assert.DoesNotContain("MainUI2", GameHarness.Do("show"));
