@@ -1,5 +1,4 @@
 using System.IO;
-using System.Threading;
 using com.torlebex.xxjn.proto;
 using LitJson;
 using UnityEngine;
@@ -12,17 +11,9 @@ public class ArenaTests
     FixtureServer server;
     DataPool pool;
 
-    // Answers come in real time: give them a moment between frames.
     static string Do(string cmd)
     {
-        string s = GameHarness.Do(cmd);
-        for (int i = 0; i < 3; i++)
-        {
-            Thread.Sleep(60);
-            s = GameHarness.Do("show");
-        }
-        Thread.Sleep(60);
-        return s;
+        return GameHarness.Net(cmd);
     }
 
     int Sent(int opcode)
@@ -38,26 +29,14 @@ public class ArenaTests
         return JsonMapper.ToObject<GetArenaMainResponse>(JsonMapper.ToObject(File.ReadAllText("stubs/GameServer/sample.json"))["70"][0]["fields"].ToJson());
     }
 
-    // The main scene with three heroes, VIP 3, the arena opened from the main menu; fixture: the
-    // sample's text changed by the replacements (a server of its own).
+    // The main scene as the fixture's role (three heroes, VIP 3), the arena opened from the main menu;
+    // fixture: the sample's text changed by the replacements.
     string Open(params string[] replace)
     {
-        GameHarness.EnterMainScene();
+        GameHarness.EnterMainScene(replace);
         server = GameHarness.server;
-        if (replace.Length > 0)
-        {
-            string text = File.ReadAllText("stubs/GameServer/sample.json");
-            for (int i = 0; i < replace.Length; i += 2) text = text.Replace(replace[i], replace[i + 1]);
-            server = new FixtureServer(text);
-            UnitySingleton<NetworkManager>.Instance.Connect("127.0.0.1", server.Start(0));
-        }
         pool = GameMain.Instance.dataPool;
-        for (int i = 1; i <= 3; i++) pool.herosDic[10 + i] = new CacheSoul() { id = 10 + i, soulId = 100 + i, quality = 2 + i };
-        pool.roleModel.vipLv = 3;
-        pool.roleInfo.diamond = 500;
-        string s = Do("click MainScene/100/MainUI2/Btn_MainScene_ArenaPanel");
-        for (int i = 0; i < 30 && !s.Contains("paimingText"); i++) s = Do("show");
-        return s;
+        return Do("click MainScene/100/MainUI2/Btn_MainScene_ArenaPanel");
     }
 
     [Fact]
@@ -85,9 +64,10 @@ public class ArenaTests
         Do("click " + P + "Right/fresh_btn");
         Assert.Equal(1, server.Request<GetArenaMainRequest>(70).type);
 
+        pool.itemsDic[28].num = 0;
         Assert.Contains(Box + "Label = Use 1 Arena Ticket to restore attempts?", Do("click " + P + "Right/Sprite/recover_btn"));
         Assert.Contains("MainScene/300/Tip = Not enough Arena Ticket", Do("click " + Box + "BtnSure"));
-        pool.itemsDic[28] = new CacheItem() { id = 28, itemId = 2002, num = 2 };
+        pool.itemsDic[28].num = 2;
         Assert.Contains(P + "Right/Sprite/recover_btn/challengeVolume_lab = 2", Do("click " + P + "Right/fresh_btn"));
         int asked = Sent(70);
         Do("click " + P + "Right/Sprite/recover_btn");
@@ -114,14 +94,15 @@ public class ArenaTests
         Do("click " + P + "Right/duishouL/duishou0/btn");
         Assert.Equal(GameStateManager.LevelState.none, Singleton<GameStateManager>.Instance.curState);
 
-        pool.roleInfo.diamond = 5;
+        // The cost is 10: one below asks to top up, the cost itself pays.
+        pool.roleInfo.diamond = 9;
         Assert.Contains(Box + "Label = Needs 10 diamonds. Top up?", Do("click " + P + "Right/Sprite/reset_btn"));
         Do("click " + Box + "BtnCancel");
-        pool.roleInfo.diamond = 500;
+        pool.roleInfo.diamond = 10;
         Assert.Contains(Box + "Label = Pay 10 diamonds to clear the cooldown?", Do("click " + P + "Right/Sprite/reset_btn"));
         pool.roleInfo.diamond = 9;
         Assert.Contains("MainScene/300/Tip = Not enough diamonds (9)", Do("click " + Box + "BtnSure"));
-        pool.roleInfo.diamond = 500;
+        pool.roleInfo.diamond = 10;
         int asked = Sent(70);
         Do("click " + P + "Right/Sprite/reset_btn");
         Do("click " + Box + "BtnSure");

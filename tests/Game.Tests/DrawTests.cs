@@ -1,4 +1,3 @@
-using System.Threading;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
@@ -7,31 +6,12 @@ public class DrawTests
 {
     const string P = "MainScene/100/jianzaoPanel/";
 
-    // Frames of a millisecond until the screen holds the text (answers come on the network thread).
-    static string Until(string text)
-    {
-        float step = PlayerLoop.step;
-        PlayerLoop.step = 0.001f;
-        string s = PlayerLoop.Show();
-        for (int i = 0; i < 500 && !s.Contains(text); i++)
-        {
-            Thread.Sleep(10);
-            PlayerLoop.Frame();
-            s = PlayerLoop.Show();
-        }
-        PlayerLoop.step = step;
-        return s;
-    }
-
     static DataPool Open()
     {
-        GameHarness.EnterMainScene();
-        GameHarness.Do("click MainScene/100/MainUI2/Btn_MainScene_JianZaoPanel");
-        Until(P + "vip/price = 300");
+        GameHarness.EnterMainScene("\"diamond\": 500", "\"diamond\": 0", "\"gold\": 20000", "\"gold\": 0");
+        GameHarness.Net("click MainScene/100/MainUI2/Btn_MainScene_JianZaoPanel");
         return GameMain.Instance.dataPool;
     }
-
-    const int Barrier = 99999;
 
     static int Count(int opcode)
     {
@@ -41,18 +21,12 @@ public class DrawTests
         }
     }
 
-    // Clicks a draw button: "manuId/num" of the draw request it sent, or "none" (known once a
-    // request sent after the click has reached the server).
+    // Clicks a draw button: "manuId/num" of the draw request it sent, or "none" (known once the
+    // server has answered what was sent after the click).
     static string Draw(string button)
     {
         int n = Count(Opcodes.REQUEST_MANU);
-        int b = Count(Barrier);
-        GameHarness.Do("click " + P + button);
-        UnitySingleton<NetworkManager>.Instance.Send(Barrier, new GetManuRequest());
-        for (int i = 0; i < 500 && Count(Barrier) == b; i++)
-        {
-            Thread.Sleep(10);
-        }
+        GameHarness.Net("click " + P + button);
         if (Count(Opcodes.REQUEST_MANU) == n)
         {
             return "none";
@@ -95,14 +69,13 @@ public class DrawTests
     [Fact]
     public void KeysPayFirstAndDrawCountsPickTheHints()
     {
-        DataPool data = Open();
-        data.itemsDic[1] = new CacheItem { id = 1, itemId = 2003, num = 4 };
-        data.itemsDic[2] = new CacheItem { id = 2, itemId = 2004, num = 12 };
+        Open();
+        GameHarness.server.Push(Opcodes.RESPONSE_CACHE, new CacheResponse { items = { new CacheItem { id = 1, itemId = 2003, num = 4 }, new CacheItem { id = 2, itemId = 2004, num = 12 } } });
         GetManuResponse state = new GetManuResponse();
         state.unit.Add(new ManuUnit { manuId = 1 });
         state.unit.Add(new ManuUnit { manuId = 2, freeTm = 60, singleNum = 1, tenNum = 2 });
         GameHarness.server.Push(Opcodes.RESPONSE_GETMANU, state);
-        string s = Until("12/10");
+        string s = GameHarness.Net("show");
         Assert.Contains(P + "common/onePic = Icon/item/24301\n" + P + "common/onePrice = 4/1\n" + P + "common/tenPic = Icon/money/gold\n" + P + "common/tenPrice = 9000\n", s);
         Assert.Contains(P + "advance/onePrice = 12/1\n" + P + "advance/tenPic = Icon/item/24401\n" + P + "advance/tenPrice = 12/10\n" + P + "advance/time = 00:01:00 until free\n" + P + "advance/tenTips = Chance: the event hero\n" + P + "advance/btn", s);
 
@@ -118,7 +91,6 @@ public class DrawTests
         Assert.Contains("Not enough gold", Refused("common/btnCommonBuyOne"));
         Assert.Equal("2/1", Draw("advance/btnAdvanceBuyOne"));
         Assert.Contains("Not enough diamonds", Refused("advance/btnAdvanceBuyTen"));
-        Thread.Sleep(200);
         Assert.DoesNotContain("PurchaseVipPanel", GameHarness.Do("show"));
 
         GameHarness.Do("wait 5");
@@ -146,7 +118,7 @@ public class DrawTests
         data.roleInfo.diamond = 300;
         Assert.Equal("3/1", Draw("vip/btnVip"));
         string v = P + "PurchaseVipPanel/";
-        string s = Until("GetSoulPanel");
+        string s = GameHarness.Net("show");
         Assert.Contains(v + "i0/num = 10\n" + v + "i1/icon = Icon/soul/101\n", s);
         Assert.Contains(v + "i4/icon = Icon/item/2004\n", s);
         Assert.DoesNotContain(v + "btn", s);
@@ -166,7 +138,7 @@ public class DrawTests
         Assert.Contains("Not enough diamonds", Refused("PurchaseVipPanel/btnBuy"));
         data.roleInfo.diamond = 300;
         Assert.Equal("3/1", Draw("PurchaseVipPanel/btnBuy"));
-        Assert.DoesNotContain(v + "btn", Until("GetSoulPanel"));
+        Assert.DoesNotContain(v + "btn", GameHarness.Net("show"));
         GameHarness.Do("wait 5");
         s = GameHarness.Do("click " + v + "btnClose");
         Assert.DoesNotContain("PurchaseVipPanel", s);

@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
+using com.torlebex.xxjn.proto;
 using UnityEngine;
 
 /// <summary>
@@ -11,6 +12,7 @@ using UnityEngine;
 /// </summary>
 public static class GameHarness
 {
+    public const int Barrier = 99999;
     public static FixtureServer server;
 
     static GameHarness()
@@ -24,8 +26,11 @@ public static class GameHarness
         return path;
     }
 
-    /// <summary>The login scene after the first-launch extraction, data tables loaded.</summary>
-    public static string Start()
+    /// <summary>
+    /// The login scene after the first-launch extraction, data tables loaded; the server answers
+    /// from the sample fixture with the text replacements (pairs: old, new).
+    /// </summary>
+    public static string Start(params string[] replace)
     {
         if (server != null)
         {
@@ -35,7 +40,12 @@ public static class GameHarness
         ResetStatics();
         string persistent = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", persistent);
-        server = new FixtureServer(File.ReadAllText("stubs/GameServer/sample.json"));
+        string text = File.ReadAllText("stubs/GameServer/sample.json");
+        for (int i = 0; i < replace.Length; i += 2)
+        {
+            text = text.Replace(replace[i], replace[i + 1]);
+        }
+        server = new FixtureServer(Fixture(text));
         int port = server.Start(0);
         new GameObject("GameMain").AddComponent<GameMain>();
         foreach (SelectServerData.WsServerUnit unit in SelectServerData.Instance.gameSever)
@@ -45,14 +55,25 @@ public static class GameHarness
         return PlayerLoop.Execute("wait 3");
     }
 
-    /// <summary>The main scene, connected to the server stand-in, as after picking a role.</summary>
-    public static string EnterMainScene()
+    // The fixture's text with an answer to the Barrier request, which Net waits for.
+    static string Fixture(string text)
     {
-        Start();
-        SelectServerData.WsServerUnit unit = SelectServerData.Instance.gameSever[0];
-        UnitySingleton<NetworkManager>.Instance.Connect(unit.ip, unit.port);
-        SceneMgr.Instance.ChangeScene(SceneId.MainScene);
-        return PlayerLoop.Execute("wait 0.5");
+        return text.Insert(text.IndexOf('{') + 1, "\"" + Barrier + "\": [{\"opcode\": " + Barrier + ", \"type\": \"EmptyRequest\"}],");
+    }
+
+    /// <summary>The main scene as the player enters it: login, then role 1 from the fixture's answers.</summary>
+    public static string EnterMainScene(params string[] replace)
+    {
+        Start(replace);
+        return PickRole();
+    }
+
+    /// <summary>From the login scene: the login to the selected server, then role 1, as the player picks it.</summary>
+    public static string PickRole()
+    {
+        Singleton<LoginCtrl>.Instance.PtLogin("tester", "secret");
+        Net("click ReadyLinkPtScene/100/Login/BtnLogin");
+        return Net("click ReadyLinkPtScene/100/Login/Roles/Grid/CurRoleName(Clone)");
     }
 
     public static string Do(string command)
@@ -60,12 +81,42 @@ public static class GameHarness
         return PlayerLoop.Execute(command);
     }
 
-    /// <summary>A command that asks the server, then the screen once the answer (real time) is in.</summary>
+    /// <summary>
+    /// A command that asks the server, then the screen once the answers are in: the server answers
+    /// the Barrier request sent after it last, and frames (with the clock still) run until it is back;
+    /// again while answers brought new requests.
+    /// </summary>
     public static string Net(string command)
     {
         Do(command);
-        Thread.Sleep(300);
+        int before;
+        do
+        {
+            before = Received();
+            bool back = false;
+            Callback<object> done = delegate(object body) { back = true; };
+            GameMain.Instance.evt.AddListener(Barrier, done);
+            UnitySingleton<NetworkManager>.Instance.Send(Barrier, new EmptyRequest());
+            float step = PlayerLoop.step;
+            PlayerLoop.step = 0f;
+            for (int i = 0; i < 2000 && !back; i++)
+            {
+                Thread.Sleep(5);
+                PlayerLoop.Frame();
+            }
+            PlayerLoop.step = step;
+            GameMain.Instance.evt.RemoveListener(Barrier, done);
+        }
+        while (Received() > before + 1);
         return Do("show");
+    }
+
+    static int Received()
+    {
+        lock (server.received)
+        {
+            return server.received.Count;
+        }
     }
 
     /// <summary>Game-wide statics (singletons, events, sub-modules) start empty, as in a new process.</summary>

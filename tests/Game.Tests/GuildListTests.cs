@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
@@ -22,7 +21,6 @@ public class GuildListTests
     static string Open(string menu, string screen = null)
     {
         GameHarness.EnterMainScene();
-        GameMain.Instance.dataPool.acountInfo.rolerId = 1;
         string s = Do("click MainScene/100/MainUI2/" + menu);
         return screen == null ? s : Do("click " + Guild + screen);
     }
@@ -95,8 +93,7 @@ public class GuildListTests
         pushed.messages.Add(new MessageUnit { message_type = 5, union_or_role_name = "Bob", message_value = "-2" });
         pushed.messages.Add(new MessageUnit { message_type = 9, message_value = "Eagles,Ann,0", message_create_time = 1700000000 });
         GameHarness.server.Push(Opcodes.RESPONSE_GUILD_MESSAGE, pushed);
-        Thread.Sleep(300);
-        s = GameHarness.Do("show");
+        s = GameHarness.Net("show");
         Assert.Contains(g + "1/lab2 = \n" + g + "2/lab1 = Bob was demoted to Vice leader\n", s);
         Assert.Contains(g + "3/lab1 = " + d.ToString("yyyy-MM-dd HH:mm") + "\\nEagles Ann took nothing\n", s);
         Assert.Equal(0, PlayerLoop.errorCount);
@@ -116,9 +113,9 @@ public class GuildListTests
         Do("click " + g + "5/join");
         Assert.Equal("15,True,77", Apply());
         // A full guild: the tip, no request.
-        int sent = GameHarness.server.received.Count;
+        int sent = GameHarness.server.received.FindAll(r => r.Key == Opcodes.REQUEST_GUILD_APPLY).Count;
         Assert.Contains("MainScene/300/Tip = The guild is full\n", Do("click " + g + "2/shenqing"));
-        Assert.Equal(sent, GameHarness.server.received.Count);
+        Assert.Equal(sent, GameHarness.server.received.FindAll(r => r.Key == Opcodes.REQUEST_GUILD_APPLY).Count);
         // Another screen takes the list's place; close closes both.
         Assert.DoesNotContain("Guild_noJoin_Panel/Grid", Do("click " + Guild + "Guild_Emblem_Panel"));
         s = GameHarness.Do("click " + Guild + "close");

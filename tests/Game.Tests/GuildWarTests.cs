@@ -1,4 +1,3 @@
-using System.Threading;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
@@ -8,32 +7,18 @@ public class GuildWarTests
     const string Def = "MainScene/200/guild_def_pan/";
     const string Info = "MainScene/200/guild_atc_pan/";
 
-    // Runs the command, then shows until the server's answer brings expect on screen.
-    static string Net(string cmd, string expect)
-    {
-        string s = GameHarness.Do(cmd);
-        for (int i = 0; i < 50 && !s.Contains(expect); i++)
-        {
-            Thread.Sleep(100);
-            s = GameHarness.Do("show");
-        }
-        return s;
-    }
-
-    // The main scene with the fixture's role 1 and its hero 11 (as LoginCtrl stores them), on a guild screen.
-    static string Enter(string screen, string expect)
+    // The main scene as the fixture's role 1 (hero 11 among its heroes), on a guild screen.
+    static string Enter(string screen)
     {
         GameHarness.EnterMainScene();
-        GameMain.Instance.dataPool.acountInfo.rolerId = 1;
-        GameMain.Instance.dataPool.herosDic[11] = new CacheSoul { id = 11, soulId = 101, level = 12, quality = 3 };
         GameHarness.Do("click MainScene/100/MainUI2/Btn_GuildPanel");
-        return Net("click MainScene/100/GuildPanel/" + screen, expect);
+        return GameHarness.Net("click MainScene/100/GuildPanel/" + screen);
     }
 
     [Fact]
     public void DefenceSlotsShowEmptyRunningAndFinishedAndTheirButtonActs()
     {
-        string s = Enter("Guild_Res_Def_Panel", "slot0/Btn = Recall");
+        string s = Enter("Guild_Res_Def_Panel");
         Assert.Contains(Def + "slot0/name = Hero A", s);
         Assert.Contains(Def + "slot0/time = 00:01:30", s);
         Assert.Contains(Def + "slot0/Btn = Recall", s);
@@ -45,26 +30,29 @@ public class GuildWarTests
         GameHarness.Do("click " + Def + "slot0/Btn");
         GameHarness.Do("click MainScene/300/ConfirmPanel/BtnCancel");
         GameHarness.Do("click " + Def + "slot0/Btn");
-        s = Net("click MainScene/300/ConfirmPanel/BtnSure", Def + "slot0/Btn = Send");
+        s = GameHarness.Net("click MainScene/300/ConfirmPanel/BtnSure");
         Assert.Single(GameHarness.server.received.FindAll(r => r.Key == Opcodes.REQUEST_GUILD_REMOVE_DEF_SOUL));
         Assert.Equal(11, GameHarness.server.Request<DefenceSoulRequest>(Opcodes.REQUEST_GUILD_REMOVE_DEF_SOUL).pid);
         Assert.Contains(Def + "slot0/Btn = Send", s);
 
         // Finished: claims.
-        s = Net("click " + Def + "slot1/Btn", Def + "slot1/Btn = Send");
+        s = GameHarness.Net("click " + Def + "slot1/Btn");
         Assert.Equal(12, GameHarness.server.Request<DefenceSoulRequest>(Opcodes.REQUEST_GUILD_GET_DEF_REWARD).pid);
         Assert.Contains(Def + "slot1/Btn = Send", s);
         Assert.Contains(Def + "slot0/Btn = Recall", s);
 
-        // The countdown ends: finished.
+        // The countdown ends: finished, so the button claims, with no recall confirm.
         s = GameHarness.Do("wait 90");
         Assert.Contains(Def + "slot0/time = 00:00:00", s);
         Assert.Contains(Def + "slot0/Btn = Collect", s);
+        s = GameHarness.Net("click " + Def + "slot0/Btn");
+        Assert.DoesNotContain("ConfirmPanel", s);
+        Assert.Equal(11, GameHarness.server.Request<DefenceSoulRequest>(Opcodes.REQUEST_GUILD_GET_DEF_REWARD).pid);
 
         // Empty: the hero choice for that slot; a pick sends the hero there.
         GameHarness.Do("click " + Def + "slot2/Btn");
         Assert.Equal(2, Singleton<GuildModel>.Instance.resDefIndex);
-        s = Net("click MainScene/200/jiniangjiemian/Grid/Hero A", Def + "slot2/name = Hero C");
+        s = GameHarness.Net("click MainScene/200/jiniangjiemian/Grid/Hero A");
         DefenceSoulRequest add = GameHarness.server.Request<DefenceSoulRequest>(Opcodes.REQUEST_GUILD_ADD_DEF_SOUL);
         Assert.Equal(11, add.pid);
         Assert.Equal(2, add.index);
@@ -76,14 +64,14 @@ public class GuildWarTests
     [Fact]
     public void WarListInfoKillBannerAndResult()
     {
-        string s = Enter("Guild_Res_War_Panel", "GuildResWarItem(Clone)[1]/num1");
+        string s = Enter("Guild_Res_War_Panel");
         string list = "MainScene/200/guild_res_war_pan1/guilds/GuildResWarItem(Clone)";
         Assert.Contains(list + "/name1 = Iron Wolves", s);
         Assert.Contains(list + "/ectypeIcon/Sprite = Icon/emblem/frame2", s);
         Assert.Contains(list + "[1]/num1 = 300", s);
 
         // The pick is stored and asked for; both sides show, then the fixture's kill and result.
-        s = Net("click " + list + "[1]", "killFx = ");
+        s = GameHarness.Net("click " + list + "[1]");
         Assert.Equal("Red Hawks", GameMain.Instance.dataPool.mGuildManager.mGuildModel.curSelectmodel.name);
         Assert.Equal("Red Hawks", GameHarness.server.Request<WarGuild>(Opcodes.REQUEST_GUILD_SHOW_READY_BATTLE).name);
         string atk = Info + "attackers/GuildResWarAtkItem(Clone)";
@@ -97,17 +85,17 @@ public class GuildWarTests
         Assert.Equal(new string[] { "2000", "1900", "700" }, Lines(s, def, "/power"));
         Assert.Contains(Info + "killFx = Me: 2 kills in a row", s);
         Assert.Contains(Info + "killFx/roleName/roleIcon = Icon/lihui/101", s);
-        s = Net("show", "result/");
+        s = GameHarness.Net("show");
         Assert.Contains(Info + "result/soul0/exp = 120", s);
         Assert.DoesNotContain(Info + "result/soul1", s);
         Assert.DoesNotContain("killFx", GameHarness.Do("wait 2"));
 
         // A later kill shows again and hides after its delay; a result hero not owned keeps the row as it was.
         GameHarness.server.Push(Opcodes.RESPONSE_GUILD_WAR_SOUL_ACTION, new WarSoulActionResponse { role_name = "Ally", sid = 102, kills = 3 });
-        Assert.Contains(Info + "killFx = Ally: 3 kills in a row", Net("show", "killFx = "));
+        Assert.Contains(Info + "killFx = Ally: 3 kills in a row", GameHarness.Net("show"));
         Assert.DoesNotContain("killFx", GameHarness.Do("wait 2"));
         GameHarness.server.Push(Opcodes.RESPONSE_GUILD_WAR_FINISH, new GuildWarFinishResponse { souls = { new RewardSoul { pid = 99, exp = 5 }, new RewardSoul { pid = 11, exp = 7 } } });
-        s = Net("show", "soul1/exp = 7");
+        s = GameHarness.Net("show");
         Assert.Contains(Info + "result/soul0/exp = 120", s);
         Assert.Contains(Info + "result/soul1/exp = 7", s);
         Assert.Equal(0, PlayerLoop.errorCount);

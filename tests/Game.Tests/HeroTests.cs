@@ -1,9 +1,6 @@
-using System.IO;
 using System.Text.RegularExpressions;
-using System.Threading;
 using BlMobileUI;
 using com.torlebex.xxjn.proto;
-using LitJson;
 using UnityEngine;
 using Xunit;
 
@@ -14,21 +11,16 @@ public class HeroTests
     static string Do(string cmd) { return GameHarness.Do(cmd); }
     static string Click(string path) { return Do("click " + path); }
     static string Net(string path) { return GameHarness.Net("click " + path); }
-    static string Show() { Thread.Sleep(300); return Do("show"); }
+    static string Show() { return GameHarness.Net("show"); }
 
     static int Sent(int opcode) { return GameHarness.server.received.FindAll(p => p.Key == opcode).Count; }
     static void Tip(string text, string s) { Assert.Matches(@"MainScene/300/Tip(\[\d\])? = " + Regex.Escape(text), s); }
     static T Req<T>(int opcode) { return GameHarness.server.Request<T>(opcode); }
 
-    // The fixture's role answer stored as LoginCtrl stores it; the hero opened from the main menu.
+    // The fixture's role; the hero opened from the main menu.
     static string OpenHero(string name)
     {
         GameHarness.EnterMainScene();
-        RoleInfoResponse r = JsonMapper.ToObject<RoleInfoResponse>(JsonMapper.ToObject(File.ReadAllText("stubs/GameServer/sample.json"))["10"][0]["fields"].ToJson());
-        DataPool pool = GameMain.Instance.dataPool;
-        pool.roleInfo = r.role_info;
-        foreach (CacheSoul s in r.heros) pool.herosDic[s.id] = s;
-        foreach (CacheItem i in r.items) pool.itemsDic[i.id] = i;
         Click("MainScene/100/MainUI2/Btn_MainScene_SoulPanel");
         return Click("MainScene/100/jiniangjiemian/Grid/" + name);
     }

@@ -14,22 +14,19 @@ using PY = PAYMENT_TYPE;
 
 public class PlatformTests : IDisposable
 {
-    DataPool pool;
+    SelectServerData.WsServerUnit server;
 
+    // The login scene on server 2; the fixture's login answer names the 360 user "qh_key".
     public PlatformTests()
     {
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-        GameHarness.Start();
-        pool = GameMain.Instance.dataPool;
-        pool.acountInfo.rolerId = 0;
-        SelectServerData.WsServerUnit server = SelectServerData.Instance.gameSever.FindLast(s => s.sId == 2);
-        server.ip = "s2.test";
+        GameHarness.Start("\"user\": \"tester\"", "\"user\": \"qh_key\"");
+        server = SelectServerData.Instance.gameSever.FindLast(s => s.sId == 2);
         Singleton<LoginCtrl>.Instance.SelectLoginServer(server);
     }
 
     public void Dispose()
     {
-        pool.acountInfo.rolerId = 0;
         SelectServerData.Instance.curSelectServer = null;
     }
 
@@ -39,11 +36,11 @@ public class PlatformTests : IDisposable
         PlatformManager.Initialize();
     }
 
+    // Role 1 of the fixture (level 30, VIP 3) picked on server 2, whose address is then s2.test.
     void EnterRole()
     {
-        pool.acountInfo.rolerId = 123456;
-        pool.roleInfo.level = 30;
-        pool.roleInfo.vipLv = 5;
+        GameHarness.PickRole();
+        server.ip = "s2.test";
     }
 
     static AndroidJavaCall Last(string method)
@@ -63,7 +60,6 @@ public class PlatformTests : IDisposable
     object[] Pay(PT type, PAY_TYPE payType)
     {
         Init(type);
-        EnterRole();
         PlatformManager.pay_info.type = payType;
         PlatformManager.pay_info.rechargeId = 3;
         PlatformManager.pay_info.roleId = 123456;
@@ -72,12 +68,12 @@ public class PlatformTests : IDisposable
         PlatformManager.pay_info.userId = "777";
         PlatformManager.pay_info.googleId = "g1";
         PlatformManager.pay_info.notifyUrl = PlatformManager.getPayNotifyUrl();
-        long t0 = pool.GetServerTime();
+        long t0 = GameMain.Instance.dataPool.GetServerTime();
         int n = AndroidJavaClass.calls.Count;
         PlatformManager.pay();
         string id = PlatformManager.pay_info.cpOrderId;
-        Assert.StartsWith("123456", id);
-        Assert.InRange(long.Parse(id.Substring(6)), t0, t0 + 1);
+        Assert.StartsWith("1", id);
+        Assert.InRange(long.Parse(id.Substring(1)), t0, t0 + 1);
         return AndroidJavaClass.calls.Count == n ? null : Last("pay").args;
     }
 
@@ -116,6 +112,7 @@ public class PlatformTests : IDisposable
     [Fact]
     public void SdkCallsAndBasePayCarryTheirArguments()
     {
+        EnterRole();
         Init(PT.PLATFORM_UC);
         PlatformManager.initSdk();
         Last("initSdk");
@@ -139,6 +136,7 @@ public class PlatformTests : IDisposable
     [Fact]
     public void StorePaysBuildTheirOwnArguments()
     {
+        EnterRole();
         object[] a = Pay(PT.PLATFORM_BAIDU, PAY_TYPE.PAY_NORMAL);
         Assert.Equal(new object[] { "Gems", 1250L, 10, "2,123456,3,0", "777" }, Cut(a, 1, 6));
         a = Pay(PT.PLATFORM_HUAWEI, PAY_TYPE.PAY_NORMAL);
@@ -150,11 +148,10 @@ public class PlatformTests : IDisposable
         Assert.Equal(new object[] { 1, "12.5", "12.50" }, Cut(a, 6, 9));
         a = Pay(PT.PLATFORM_LENOVO, PAY_TYPE.PAY_ACT_DAILY);
         Assert.Equal(new object[] { "g1", PlatformManager.pay_info.cpOrderId, 1250, "2,123456,3,50" }, a);
-        pool.loginVo.player.user = "qh_key";
         a = Pay(PT.PLATFORM_360, PAY_TYPE.PAY_NORMAL);
         Assert.Equal(new object[] { 1025, "key", "1250", "Gems", "3", "http://s2.test:2015/recharge/pl360" }, Cut(a, 0, 6));
         Assert.Equal(new object[] { "123456,3,0", PlatformManager.pay_info.cpOrderId, 1, "2", "Server 2" }, Cut(a, 9, 14));
-        Assert.Equal(new object[] { 30, 0, "5" }, Cut(a, 18, 21));
+        Assert.Equal(new object[] { 30, 0, "3" }, Cut(a, 18, 21));
         PlatformManager.exitSDK();
         Assert.Equal(new object[] { true }, Last("exitSDK").args);
     }
@@ -162,6 +159,7 @@ public class PlatformTests : IDisposable
     [Fact]
     public void JinliPaysOnlyOnTheServersOrder()
     {
+        EnterRole();
         TcpListener server = new TcpListener(IPAddress.Loopback, 0);
         server.Start();
         NetworkManager net = UnitySingleton<NetworkManager>.Instance;
@@ -194,6 +192,6 @@ public class PlatformTests : IDisposable
         Assert.Empty(AndroidJavaClass.calls);
         EnterRole();
         PlatformManager.submitExtendData(SubmitExtendDataType.LevelUp);
-        Assert.Equal(new object[] { 4, 123456L, 30, 5, 2, "Server 2" }, Last("submitExtendData").args);
+        Assert.Equal(new object[] { 4, 1L, 30, 3, 2, "Server 2" }, Last("submitExtendData").args);
     }
 }

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Threading;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
@@ -11,22 +10,9 @@ public class ShopTests
 
     static RoleInfoVo Role { get { return Singleton<DataPool>.Instance.roleInfo; } }
 
-    // Runs frames until the screen shows text (the server answers on its own thread).
-    static string Until(string text)
-    {
-        string s = "";
-        for (int i = 0; i < 250 && !s.Contains(text); i++)
-        {
-            Thread.Sleep(20);
-            s = GameHarness.Do("wait 0.1");
-        }
-        return s;
-    }
-
     static string Open(string button, string grid)
     {
-        GameHarness.Do("click MainScene/100/MainUI2/Btn_" + button);
-        return Until(grid + "Item0/Name = ");
+        return GameHarness.Net("click MainScene/100/MainUI2/Btn_" + button);
     }
 
     static int Sent(int opcode)
@@ -38,8 +24,7 @@ public class ShopTests
     static string Buy(string cell, int opcode)
     {
         int before = Sent(opcode);
-        GameHarness.Do("click " + cell + "/Buy");
-        for (int i = 0; i < 100 && Sent(opcode) == before; i++) Thread.Sleep(20);
+        GameHarness.Net("click " + cell + "/Buy");
         string pos = Sent(opcode) == before ? "none" : GameHarness.server.Request<BuyStoreRequest>(opcode).pos.ToString();
         return AudioSource.played.Last().Replace("Audio/sound/", "") + " " + pos;
     }
@@ -75,7 +60,7 @@ public class ShopTests
         }
         // The equipment panel opens the shop group on its HuoXing tab; closing the tab closes both.
         GameTools.OpenPanelIDManage(PANEL_ID.MainScene_ShopPanel, p => ((GroupListPanel)p).default_panelId = PANEL_ID.MainScene_HuoXingShopPanel);
-        s = Until("MainScene_huoxingkejiPanel/Grid/Item0/Name = ");
+        s = GameHarness.Net("show");
         Assert.DoesNotContain("MainUI2", s);
         s = GameHarness.Do("click MainScene/200/MainScene_huoxingkejiPanel/Close");
         Assert.DoesNotContain("MainScene_huoxingkejiPanel", s);

@@ -1,8 +1,6 @@
 using System;
-using System.IO;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
-using LitJson;
 using UnityEngine;
 using Xunit;
 
@@ -48,8 +46,6 @@ public class TowerShipTests
     public void ShipsShowOwnedAndBlackBuildWithTheEffectAndShowBuffsAndTips()
     {
         GameHarness.EnterMainScene();
-        // The fixture's role answer's ships, stored as LoginCtrl stores them.
-        Singleton<ShipMgr>.Instance.ships = JsonMapper.ToObject<RoleInfoResponse>(JsonMapper.ToObject(File.ReadAllText("stubs/GameServer/sample.json"))["10"][0]["fields"].ToJson()).ships;
         string s = Do("click MainScene/100/MainUI2/Btn_MainScene_mMotherShipInitPanel");
         Assert.Contains(H + "/icon = Icon/ship/1\n" + H + "[1]/icon = Icon/ship/2 (black)\n" + H + "[2]/icon = Icon/ship/3 (black)\n", s);
         Assert.DoesNotContain("u_motherShip", s);
