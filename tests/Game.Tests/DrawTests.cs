@@ -13,21 +13,13 @@ public class DrawTests
         return GameMain.Instance.dataPool;
     }
 
-    static int Count(int opcode)
-    {
-        lock (GameHarness.server.received)
-        {
-            return GameHarness.server.received.FindAll(r => r.Key == opcode).Count;
-        }
-    }
-
     // Clicks a draw button: "manuId/num" of the draw request it sent, or "none" (known once the
     // server has answered what was sent after the click).
     static string Draw(string button)
     {
-        int n = Count(Opcodes.REQUEST_MANU);
+        int n = GameHarness.Sent(Opcodes.REQUEST_MANU);
         GameHarness.Net("click " + P + button);
-        if (Count(Opcodes.REQUEST_MANU) == n)
+        if (GameHarness.Sent(Opcodes.REQUEST_MANU) == n)
         {
             return "none";
         }

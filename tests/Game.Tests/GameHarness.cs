@@ -111,6 +111,15 @@ public static class GameHarness
         return Do("show");
     }
 
+    /// <summary>How many requests of the opcode the server has received.</summary>
+    public static int Sent(int opcode)
+    {
+        lock (server.received)
+        {
+            return server.received.FindAll(r => r.Key == opcode).Count;
+        }
+    }
+
     static int Received()
     {
         lock (server.received)

@@ -113,9 +113,9 @@ public class GuildListTests
         Do("click " + g + "5/join");
         Assert.Equal("15,True,77", Apply());
         // A full guild: the tip, no request.
-        int sent = GameHarness.server.received.FindAll(r => r.Key == Opcodes.REQUEST_GUILD_APPLY).Count;
+        int sent = GameHarness.Sent(Opcodes.REQUEST_GUILD_APPLY);
         Assert.Contains("MainScene/300/Tip = The guild is full\n", Do("click " + g + "2/shenqing"));
-        Assert.Equal(sent, GameHarness.server.received.FindAll(r => r.Key == Opcodes.REQUEST_GUILD_APPLY).Count);
+        Assert.Equal(sent, GameHarness.Sent(Opcodes.REQUEST_GUILD_APPLY));
         // Another screen takes the list's place; close closes both.
         Assert.DoesNotContain("Guild_noJoin_Panel/Grid", Do("click " + Guild + "Guild_Emblem_Panel"));
         s = GameHarness.Do("click " + Guild + "close");

@@ -31,7 +31,7 @@ public class GuildWarTests
         GameHarness.Do("click MainScene/300/ConfirmPanel/BtnCancel");
         GameHarness.Do("click " + Def + "slot0/Btn");
         s = GameHarness.Net("click MainScene/300/ConfirmPanel/BtnSure");
-        Assert.Single(GameHarness.server.received.FindAll(r => r.Key == Opcodes.REQUEST_GUILD_REMOVE_DEF_SOUL));
+        Assert.Equal(1, GameHarness.Sent(Opcodes.REQUEST_GUILD_REMOVE_DEF_SOUL));
         Assert.Equal(11, GameHarness.server.Request<DefenceSoulRequest>(Opcodes.REQUEST_GUILD_REMOVE_DEF_SOUL).pid);
         Assert.Contains(Def + "slot0/Btn = Send", s);
 

@@ -13,7 +13,6 @@ public class HeroTests
     static string Net(string path) { return GameHarness.Net("click " + path); }
     static string Show() { return GameHarness.Net("show"); }
 
-    static int Sent(int opcode) { return GameHarness.server.received.FindAll(p => p.Key == opcode).Count; }
     static void Tip(string text, string s) { Assert.Matches(@"MainScene/300/Tip(\[\d\])? = " + Regex.Escape(text), s); }
     static T Req<T>(int opcode) { return GameHarness.server.Request<T>(opcode); }
 
@@ -100,7 +99,7 @@ public class HeroTests
         pool.itemsDic[21].level = 10;
         Tip("Already at the top level", Click(U + "upgradeBtn"));
         Show();
-        Assert.Equal(2, Sent(Opcodes.REQUEST_UPEQUIPLVR));
+        Assert.Equal(2, GameHarness.Sent(Opcodes.REQUEST_UPEQUIPLVR));
     }
 
     [Fact]
@@ -121,7 +120,7 @@ public class HeroTests
         Assert.Contains(item + "installBtn = Replace", s);
         Assert.Contains(S + "ReplaceView/Grid/Item26/lock = Locked", s);
         Tip("Needs level 15", Click(S + "ReplaceView/Grid/Item26/installBtn"));
-        Assert.Equal(0, Sent(Opcodes.REQUEST_DRESSEQUIP));
+        Assert.Equal(0, GameHarness.Sent(Opcodes.REQUEST_DRESSEQUIP));
 
         s = Click(item + "installBtn");
         Assert.DoesNotContain("ReplaceView", s);
@@ -144,7 +143,7 @@ public class HeroTests
 
         s = Click("MainScene/100/MainUI2/Btn_FriendPanel_FriendInfoPanel");
         s = Show();
-        Assert.Equal(1, Sent(Opcodes.REQUEST_FRIEND_GET_ROLE_INFO));
+        Assert.Equal(1, GameHarness.Sent(Opcodes.REQUEST_FRIEND_GET_ROLE_INFO));
         string hero = "MainScene/200/chatList/Grid/ReadyFightScene_ZhuZhengSoulGrid(Clone)/";
         Assert.Contains(hero + "avator = Icon/soul/101\n" + hero + "quality = Icon/quality/4\n" + hero + "level = 30\n" + hero + "power = 3000", s);
         Assert.Contains(hero + "stars/4 = star", s);

@@ -15,17 +15,12 @@ public class ShopTests
         return GameHarness.Net("click MainScene/100/MainUI2/Btn_" + button);
     }
 
-    static int Sent(int opcode)
-    {
-        lock (GameHarness.server.received) return GameHarness.server.received.Count(r => r.Key == opcode);
-    }
-
     // Clicks the cell's buy button and gives the sound it played and the pos the shop's packet sent.
     static string Buy(string cell, int opcode)
     {
-        int before = Sent(opcode);
+        int before = GameHarness.Sent(opcode);
         GameHarness.Net("click " + cell + "/Buy");
-        string pos = Sent(opcode) == before ? "none" : GameHarness.server.Request<BuyStoreRequest>(opcode).pos.ToString();
+        string pos = GameHarness.Sent(opcode) == before ? "none" : GameHarness.server.Request<BuyStoreRequest>(opcode).pos.ToString();
         return AudioSource.played.Last().Replace("Audio/sound/", "") + " " + pos;
     }
 
@@ -77,7 +72,7 @@ public class ShopTests
         Open("MainScene_AreanShopPanel", Arena);
         Assert.StartsWith("! not clickable", GameHarness.Do("click " + Arena + "Item2/Buy"));
         Assert.StartsWith("! not clickable", GameHarness.Do("click " + Arena + "Item2/DropItemGridTiny(Clone)"));
-        Assert.Equal(0, Sent(Opcodes.Request_BuyArenaStore));
+        Assert.Equal(0, GameHarness.Sent(Opcodes.Request_BuyArenaStore));
         string s = Open("MainScene_BlackShopPanel", Black);
         Assert.Contains(Black + "Item2/SpriteVip/Label = VIP 5\n", s);
         Assert.DoesNotContain(Black + "Item0/SpriteVip", s);
