@@ -3,7 +3,8 @@ using EasyTouch;
 /// <summary>
 /// The login scene: resource update, platform login, server/login panel and notices. It starts
 /// with the resource panel and the first-launch extraction. Its panels are resident: they stay
-/// loaded when hidden.
+/// loaded when hidden, but for the platform login, which loads again on each show (a store
+/// platform logs in through the SDK then).
 /// </summary>
 public class ReadyLinkPtScene : BaseScene
 {
@@ -11,7 +12,7 @@ public class ReadyLinkPtScene : BaseScene
     {
         base.Init(sceneId);
         panels.Add(PANEL_ID.ResourceUpdate, new ResourceUpdatePanel() { panelId = PANEL_ID.ResourceUpdate, mResPath = UI.ResourceUpdate, mResident = true, sceneId = this.sceneId, sceneObj = this });
-        panels.Add(PANEL_ID.PlatformLoginUI, new PlatformLogin() { panelId = PANEL_ID.PlatformLoginUI, mResPath = UI.PlatformLoginUI, mResident = true, sceneId = this.sceneId, sceneObj = this });
+        panels.Add(PANEL_ID.PlatformLoginUI, new PlatformLogin() { panelId = PANEL_ID.PlatformLoginUI, mResPath = UI.PlatformLoginUI, sceneId = this.sceneId, sceneObj = this });
         panels.Add(PANEL_ID.ServerListUI, new Login() { panelId = PANEL_ID.ServerListUI, mResPath = UI.ServerListUI, mResident = true, sceneId = this.sceneId, sceneObj = this });
         panels.Add(PANEL_ID.NoticePanel, new Notice() { panelId = PANEL_ID.NoticePanel, mResPath = UI.NoticePanel, mResident = true, sceneId = this.sceneId, sceneObj = this });
     }

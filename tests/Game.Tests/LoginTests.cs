@@ -63,6 +63,12 @@ public class LoginTests
         Assert.EndsWith(".login()", LastCall());
         Assert.Contains(L + "Selected/Name = Server 1", s);
         Do("click " + N + "kuang/BtnClose");
+        int logins = AndroidJavaClass.calls.Count;
+        Do("click " + L + "BtnBackRegister");
+        s = Do("wait 1");
+        Assert.Equal(logins + 1, AndroidJavaClass.calls.Count);
+        Assert.EndsWith(".login()", LastCall());
+        Assert.Contains(L + "Selected/Name = Server 1", s);
         s = GameHarness.Net("click " + L + "BtnLogin");
         Assert.Equal(AndroidJavaClass.TEST_SID, GameHarness.server.Request<LoginRequest>(Opcodes.REQUEST_LOGIN_MSG).sid);
         s = GameHarness.Net("click " + L + "Roles/Grid/CurRoleName(Clone)");
