@@ -84,7 +84,8 @@ public static class GameHarness
     /// <summary>
     /// A command that asks the server, then the screen once the answers are in: the server answers
     /// the Barrier request sent after it last, and frames (with the clock still) run until it is back;
-    /// again while answers brought new requests.
+    /// a second Barrier, sent when the first is back, follows any request that the answers brought,
+    /// so the server has them all when it is back; again while answers brought new requests.
     /// </summary>
     public static string Net(string command)
     {
@@ -93,13 +94,19 @@ public static class GameHarness
         do
         {
             before = Received();
-            bool back = false;
-            Callback<object> done = delegate(object body) { back = true; };
+            int back = 0;
+            Callback<object> done = delegate(object body)
+            {
+                if (++back == 1)
+                {
+                    UnitySingleton<NetworkManager>.Instance.Send(Barrier, new EmptyRequest());
+                }
+            };
             GameMain.Instance.evt.AddListener(Barrier, done);
             UnitySingleton<NetworkManager>.Instance.Send(Barrier, new EmptyRequest());
             float step = PlayerLoop.step;
             PlayerLoop.step = 0f;
-            for (int i = 0; i < 2000 && !back; i++)
+            for (int i = 0; i < 2000 && back < 2; i++)
             {
                 Thread.Sleep(5);
                 PlayerLoop.Frame();
@@ -107,7 +114,7 @@ public static class GameHarness
             PlayerLoop.step = step;
             GameMain.Instance.evt.RemoveListener(Barrier, done);
         }
-        while (Received() > before + 1);
+        while (Received() > before + 2);
         return Do("show");
     }
 
