@@ -31,14 +31,14 @@ public class GuildListItem : DragItemPanel
 	}
 
 	/// <summary>
-	/// The click handlers are added here and not in Start, so each call to InitModel on the same
-	/// item adds them again.
+	/// The click handlers are assigned here, so each call to InitModel on the same item replaces
+	/// them rather than adding them again.
 	/// </summary>
 	public override void InitModel (object curargs)
 	{
 		model=(com.torlebex.xxjn.proto.SimpleUnionUnit)curargs;
-		UIEventListener.Get(applyBtn.gameObject).onClick+=BtnClick;
-		UIEventListener.Get(joinBtn.gameObject).onClick+=BtnClick;
+		UIEventListener.Get(applyBtn.gameObject).onClick=BtnClick;
+		UIEventListener.Get(joinBtn.gameObject).onClick=BtnClick;
 		InitView();
 	}
 
@@ -93,6 +93,7 @@ public class GuildListItem : DragItemPanel
 				applyBtn.gameObject.SetActive(false);
 				alreadyApplyBtn.gameObject.SetActive(false);
 				showLab.text=GameTools.GetErrCodeText(8120,new string[]{model.limit_level.ToString()});
+				showLab.gameObject.SetActive(true);
 				joinBtn.gameObject.SetActive(false);
 				break;
 			case 4:

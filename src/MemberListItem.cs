@@ -31,9 +31,8 @@ public class MemberListItem : DragItemPanel
     public override void InitModel(object curargs)
     {
         model = (UnionMemberUnit)curargs;
-        // The handler is added with += on every InitModel call, so a reused row would run BtnClick
-        // once per earlier initialisation.
-        UIEventListener.Get(caozuoBtn.gameObject).onClick += BtnClick;
+        // The handler is assigned on every InitModel call, so a reused row runs BtnClick once.
+        UIEventListener.Get(caozuoBtn.gameObject).onClick = BtnClick;
         InitView();
     }
     /// <summary>

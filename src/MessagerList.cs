@@ -42,11 +42,10 @@ public class MessagerListItem : DragItemPanel
         // A player with union_id 0 sees type 0, other players type 1; BtnClick and InitView both
         // branch on this value.
         type = (MessagerType)(GameMain.Instance.dataPool.roleInfo.union_id.Equals(0) ? 0 : 1);
-        // Handlers are added with += on every InitModel call, so reusing a row stacks duplicate
-        // sends.
-        UIEventListener.Get(cancleApplyBtn.gameObject).onClick += BtnClick;
-        UIEventListener.Get(joinBtn.gameObject).onClick += BtnClick;
-        UIEventListener.Get(rejectBtn.gameObject).onClick += BtnClick;
+        // Handlers are assigned on every InitModel call, so a reused row keeps one of each.
+        UIEventListener.Get(cancleApplyBtn.gameObject).onClick = BtnClick;
+        UIEventListener.Get(joinBtn.gameObject).onClick = BtnClick;
+        UIEventListener.Get(rejectBtn.gameObject).onClick = BtnClick;
         InitView();
     }
     /// <summary>

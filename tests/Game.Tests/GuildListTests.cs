@@ -65,9 +65,13 @@ public class GuildListTests
         Assert.Contains(g + "4/lab1 = Hawks asks to join\n" + g + "4/lab2 = \n" + g + "4/tongyiBtn = Accept\n" + g + "4/rejectBtn = Reject\n", s);
         DateTime d = GameTools.GetDateTimeFromNeedServerTime(1700000000);
         Assert.Contains(g + "5/lab1 = Joined on " + d.Year + "-" + d.Month + "-" + d.Day + "\n", s);
-        // Without a guild: cancel, accept and reject answer the message's guild.
+        // Without a guild: cancel, accept and reject answer the message's guild; a row given its
+        // message again sends once a tap.
+        MessagerListItem row = PlayerLoop.Find(g + "1").GetComponent<MessagerListItem>();
+        row.InitModel(row.model);
         Do("click " + g + "1/quxiaoBtn");
         Assert.Equal("11,False,31", Apply());
+        Assert.Equal(1, GameHarness.Sent(Opcodes.REQUEST_GUILD_APPLY));
         Do("click " + g + "4/tongyiBtn");
         Assert.Equal("15,True,34", Apply());
         Do("click " + g + "4/rejectBtn");
@@ -108,8 +112,12 @@ public class GuildListTests
         Assert.Contains(g + "3/power = 40000\n" + g + "3/yishenqing = Applied\n" + g + "4/", s);
         Assert.Contains(g + "4/show = Needs level 40\n" + g + "5/", s);
         Assert.Contains(g + "5/show = \n" + g + "5/join = Join\n", s);
+        // A row given its guild again sends once a click.
+        GuildListItem row = PlayerLoop.Find(g + "1").GetComponent<GuildListItem>();
+        row.InitModel(row.model);
         Do("click " + g + "1/shenqing");
         Assert.Equal("11,True,0", Apply());
+        Assert.Equal(1, GameHarness.Sent(Opcodes.REQUEST_GUILD_APPLY));
         Do("click " + g + "5/join");
         Assert.Equal("15,True,77", Apply());
         // A full guild: the tip, no request.
