@@ -378,6 +378,8 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
         }
         else
         {
+            rankingUpNum.gameObject.SetActive(true);
+            rewardAddNum.gameObject.SetActive(true);
             // The rank gap to the next reward row; e.g. rank 57 with next row id 50 shows 7.
             rankingUpNum.text = (currRank - nextCfgArenaRankRewardVo.id).ToString();
             rewardAddNum.text = (nextCfgArenaRankRewardVo.diamond - curCfgArenaRankRewardVo.diamond).ToString();
@@ -692,17 +694,23 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
             curDragItem.InitModel(itemList[i]);
             curDragItem.TriggeriInitModelSignal();
             ArenaScene_ArenaUnit challeng=trans.GetComponent<ArenaScene_ArenaUnit>();
-            challeng_unit_list.Add(challeng);
+            // The same units come back on each refresh; each is listed once.
+            if (!challeng_unit_list.Contains(challeng))
+                challeng_unit_list.Add(challeng);
             // Without a handler the unit cannot start a fight, which blocks challenges during
-            // cooldown or with no attempts left.
+            // cooldown or with no attempts left; a refresh that cannot challenge clears it.
             if (canChallenge)
             {
                 challeng.challengeSignal = OnChallengeBtnClick;
             }
+            else
+            {
+                challeng.challengeSignal = null;
+            }
 
             // Each unit removes itself from challeng_unit_list and drops its challenge handler
-            // when destroyed.
-            challeng.destorySignal += delegate(DragItemPanel dragItem) {
+            // when destroyed; assigned, so refreshes do not stack it.
+            challeng.destorySignal = delegate(DragItemPanel dragItem) {
                 challeng_unit_list.Remove(dragItem as ArenaScene_ArenaUnit);
                 (dragItem as ArenaScene_ArenaUnit).challengeSignal = null;
             };

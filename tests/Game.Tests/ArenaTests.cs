@@ -108,6 +108,14 @@ public class ArenaTests
         a.atkNum = 8;
         GameHarness.server.Push(2070, a);
         Assert.Contains(P + "Right/Sprite/recover_lab = Attempts full", Do("show"));
+
+        // A later refresh in cooldown blocks the challenge again.
+        a.atkCd = 60;
+        GameHarness.server.Push(2070, a);
+        Do("show");
+        MainScene_ArenaInitShowPanel arena = (MainScene_ArenaInitShowPanel)SceneMgr.Instance.current.panels[PANEL_ID.MainScene_ArenaPanel];
+        Do("click " + P + "Right/duishouL/" + arena.challengUnitsList.transform.GetChild(0).name + "/btn");
+        Assert.Equal(GameStateManager.LevelState.none, Singleton<GameStateManager>.Instance.curState);
     }
 
     [Fact]
