@@ -202,11 +202,13 @@ public class SlotMachinePanel : MonoBehaviour
                     advanceManu = vo1;
 
                     // Premium draws have no free-count check: any positive freeTm is a running
-                    // cooldown, and zero or less means the free draw is ready now.
+                    // cooldown (the paid price shows with its icon), and zero or less means the
+                    // free draw is ready now.
                     if (vo1.freeTm > 0)
                     {
                         OneAdvanceHong.SetActive(false);
                         advanceFree = false;
+                        goAdvanceOnePic.SetActive(true);
                         advanceTimeWarch.SetIntervalTime(vo1.freeTm, AdvanceEndTimeCallBack, string.Empty, GameTools.GetErrCodeText(8177), false, false);//计时中
                     }
                     else

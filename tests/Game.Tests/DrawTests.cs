@@ -69,7 +69,7 @@ public class DrawTests
         GameHarness.server.Push(Opcodes.RESPONSE_GETMANU, state);
         string s = GameHarness.Net("show");
         Assert.Contains(P + "common/onePic = Icon/item/24301\n" + P + "common/onePrice = 4/1\n" + P + "common/tenPic = Icon/money/gold\n" + P + "common/tenPrice = 9000\n", s);
-        Assert.Contains(P + "advance/onePrice = 12/1\n" + P + "advance/tenPic = Icon/item/24401\n" + P + "advance/tenPrice = 12/10\n" + P + "advance/time = 00:01:00 until free\n" + P + "advance/tenTips = Chance: the event hero\n" + P + "advance/btn", s);
+        Assert.Contains(P + "advance/onePic = Icon/item/24401\n" + P + "advance/onePrice = 12/1\n" + P + "advance/tenPic = Icon/item/24401\n" + P + "advance/tenPrice = 12/10\n" + P + "advance/time = 00:01:00 until free\n" + P + "advance/tenTips = Chance: the event hero\n" + P + "advance/btn", s);
 
         Assert.Equal("1/1", Draw("common/btnCommonBuyOne"));
         Assert.Contains("Not enough gold", Refused("common/btnCommonBuyTen"));
