@@ -15,9 +15,8 @@ public class AreanShopItem : BaseShopItem
         AudioClip musicClip = null;
         if (storeVo.leftNum > 0)
         {
-            // Strict comparison, so a score exactly equal to the price takes the short-of-money
-            // sound.
-            if (Singleton<DataPool>.Instance.roleInfo.arenaScore > storeVo.price)
+            // A score equal to the price is enough to buy.
+            if (Singleton<DataPool>.Instance.roleInfo.arenaScore >= storeVo.price)
             {
                 musicClip = Singleton<CurLevelResPool>.Instance.LoadMusicRes(NotiConst.musicType.sound, GameTools.GetErrCodeText(3142));
             }

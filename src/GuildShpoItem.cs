@@ -14,8 +14,8 @@ public class GuildShpoItem : BaseShopItem
         AudioClip musicClip = null;
         if (storeVo.leftNum > 0)
         {
-            // Equal balance counts as short because the comparison is strict.
-            if (Singleton<DataPool>.Instance.roleInfo.union_money > storeVo.price)
+            // A balance equal to the price is enough to buy.
+            if (Singleton<DataPool>.Instance.roleInfo.union_money >= storeVo.price)
             {
                 musicClip = Singleton<CurLevelResPool>.Instance.LoadMusicRes(NotiConst.musicType.sound, GameTools.GetErrCodeText(3142));
             }

@@ -15,8 +15,8 @@ public class HeJinShopItem : BaseShopItem
         AudioClip musicClip = null;
         if (storeVo.leftNum > 0)
         {
-            // A balance equal to the price plays the short-of-money sound.
-            if (Singleton<DataPool>.Instance.roleInfo.gundamMetal > storeVo.price)
+            // A balance equal to the price is enough to buy.
+            if (Singleton<DataPool>.Instance.roleInfo.gundamMetal >= storeVo.price)
             {
               musicClip = Singleton<CurLevelResPool>.Instance.LoadMusicRes(NotiConst.musicType.sound, GameTools.GetErrCodeText(3142));
             }

@@ -15,8 +15,8 @@ public class MorraShopItem : BaseShopItem
         AudioClip musicClip = null;
         if (storeVo.leftNum > 0)
         {
-            // Strict comparison: equal balance is treated as insufficient.
-            if (Singleton<DataPool>.Instance.roleInfo.fist_money > storeVo.price)
+            // A balance equal to the price is enough to buy.
+            if (Singleton<DataPool>.Instance.roleInfo.fist_money >= storeVo.price)
             {
                 musicClip = Singleton<CurLevelResPool>.Instance.LoadMusicRes(NotiConst.musicType.sound, GameTools.GetErrCodeText(3142));
             }

@@ -14,8 +14,8 @@ public class TowerShopItem : BaseShopItem
         AudioClip musicClip = null;
         if (storeVo.leftNum > 0)
         {
-            // A jade balance equal to the price plays the short-of-money sound.
-            if (Singleton<DataPool>.Instance.roleInfo.jade > storeVo.price)
+            // A jade balance equal to the price is enough to buy.
+            if (Singleton<DataPool>.Instance.roleInfo.jade >= storeVo.price)
             {
                 musicClip = Singleton<CurLevelResPool>.Instance.LoadMusicRes(NotiConst.musicType.sound, GameTools.GetErrCodeText(3142));
             }

@@ -87,10 +87,10 @@ public class ShopTests
     {
         GameHarness.EnterMainScene();
         Open("MainScene_AreanShopPanel", Arena);
-        // The balance must exceed the price; equal or short still sends, with the no-money sound.
-        Role.arenaScore = 101;
-        Assert.Equal("buy 0", Buy(Arena + "Item0", Opcodes.Request_BuyArenaStore));
+        // A balance equal to the price buys; short still sends, with the no-money sound.
         Role.arenaScore = 100;
+        Assert.Equal("buy 0", Buy(Arena + "Item0", Opcodes.Request_BuyArenaStore));
+        Role.arenaScore = 99;
         Assert.Equal("no_money 0", Buy(Arena + "Item0", Opcodes.Request_BuyArenaStore));
         Role.arenaScore = 1000;
         Assert.Equal("sold_out 1", Buy(Arena + "Item1", Opcodes.Request_BuyArenaStore));
