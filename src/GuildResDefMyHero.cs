@@ -21,7 +21,7 @@ public class GuildResDefMyHero : MonoBehaviour {
 		UIEventListener.Get (dispatchBtn).onClick += BtnClick;
 	}
 
-	void OnDestory()
+	void OnDestroy()
 	{
 		this.heroGrid.goHeroIcon.sprite2D = null;
 		this.heroGrid.qualityIcon.sprite2D = null;
@@ -61,6 +61,9 @@ public class GuildResDefMyHero : MonoBehaviour {
 				this.timeWarch.SetIntervalTime(soul.end_time-GameTools.GetServerTimeToCliend(),endTime);
 				this.BtnNameLab.text=GameTools.GetErrCodeText(2162);
 			}else{
+				// A reused slot's earlier countdown stops.
+				this.timeWarch.stop ();
+				this.timeLabel.text="";
 				this.BtnNameLab.text=GameTools.GetErrCodeText(2163);
 				this.isFinish=true;
 			}

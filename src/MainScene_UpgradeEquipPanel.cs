@@ -308,9 +308,9 @@ public class MainScene_UpgradeEquipPanel : PanelUnit
                 model.itemVo.quality, model.itemVo.type, nextLev);
 
 #region 提升装备
+        // Back to the normal colour first, then red when short of gold.
+        costGoldOne.color = new UnityEngine.Color(1, 1, 1);
         if (Singleton<DataPool>.Instance.roleInfo.gold < cfg_upgrade_equip.singleCost) { 
-            // The colour is only ever set to red here, never reset, so a red label stays red after
-            // reopening with enough gold.
             costGoldOne.color = new UnityEngine.Color(1, 0, 0);
             }
             costGoldOne.text = GameTools.GetArrStringToString(new string[] { "x", cfg_upgrade_equip.singleCost.ToString() });
@@ -323,7 +323,9 @@ public class MainScene_UpgradeEquipPanel : PanelUnit
             //碎片数量不够
             int nowMatertialNum = matertial == null ? 0 : matertial.num;
             // Too few for even one level: both counts turn red and the second material slot is
-            // hidden.
+            // hidden; otherwise they show in the normal colour.
+            materialNumOne.color = new UnityEngine.Color(1, 1, 1);
+            materialNumTen1.color = new UnityEngine.Color(1, 1, 1);
             if (nowMatertialNum < cfg_upgrade_equip.costNum)
            {
                materialNumOne.color = new UnityEngine.Color(1, 0, 0);
@@ -383,6 +385,7 @@ public class MainScene_UpgradeEquipPanel : PanelUnit
 
         // When nothing is affordable the button still offers one level, showing the cost at lv,
         // coloured red where short.
+        costGoldTen.color = new UnityEngine.Color(1, 1, 1);
         if (ten_num <= 0)
         {
             ten_num = 1;

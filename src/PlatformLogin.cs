@@ -94,9 +94,8 @@ public class PlatformLogin : PanelUnit
         {
             case "BtnLogin":
                 {
-                    // The name check uses the label text while the password check uses the input
-                    // value.
-                    if (roleName.text == string.Empty)
+                    // Both checks use the input values; the label shows a placeholder when empty.
+                    if (roleNameInput.value == string.Empty)
                     {
                         GameTools.CreateTip(2138);
                     }
@@ -106,7 +105,7 @@ public class PlatformLogin : PanelUnit
                     }
                     else
                     {
-                        LoginCtrl.Instance.PtLogin(roleName.text, passWordInput.value);
+                        LoginCtrl.Instance.PtLogin(roleNameInput.value, passWordInput.value);
                     }
 
                 }

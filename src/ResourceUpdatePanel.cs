@@ -116,8 +116,8 @@ public class ResourceUpdatePanel : PanelUnit
                                   UIEventListener.VoidDelegate cancel)
     {
         this.tip.gameObject.SetActive(true);
-        // Divides by 1024 and then by 1000, so 10485760 bytes shows as 10.24.
-        float content_size = mVersionFile.size / 1024f / 1000f;
+        // Bytes to MB (1024 * 1024), so 10485760 bytes shows as 10.00.
+        float content_size = mVersionFile.size / 1024f / 1024f;
         apk_update_content.text = GameTools.GetGameStartText((int)EGameStarText.TIP_Apk_Update_Info1, string.Format("{0:N2} ", content_size));
         // Assignment replaces rather than adds handlers, so repeated prompts never stack
         // callbacks.

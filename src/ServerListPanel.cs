@@ -48,8 +48,9 @@ public class ServerListPanel :MonoBehaviour
 
         GameMain.Instance.StartCoroutine(NGUITools.SpawnDragItems(group_grid, objList, uiPath, 1f));
 
-        // Shows group 0 by default; an empty server list would make units[0] fail.
-        RresthCurSeverList(0, units[0]);
+        // Shows group 0 by default, when there is one.
+        if (units.Length > 0)
+            RresthCurSeverList(0, units[0]);
 
     }
 

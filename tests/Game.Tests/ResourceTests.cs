@@ -99,7 +99,7 @@ public class ResourceTests
         requests.Clear();
         GameMain.Instance.staticDataPool.gameStartTexts.Clear();
         List<string> screens = RestartLogin(false);
-        Assert.Contains(Panel + "ApkTip/Content = A new version (10.24 MB) is out. Update now?", screens[screens.Count - 1]);
+        Assert.Contains(Panel + "ApkTip/Content = A new version (10.00 MB) is out. Update now?", screens[screens.Count - 1]);
         GameHarness.Do("click " + Panel + "ApkTip/BtnCancel");
         Assert.Equal(new string[] { "version.xml", "Version.bytes" }, requests);
         Assert.False(SceneMgr.Instance.current.panels[PANEL_ID.ResourceUpdate].isVisable);
