@@ -117,11 +117,11 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
 
     protected override void OnAddListener()
     {
-        // Event ids 2070, 2078 and 2079 have to match those removed in OnRemoveListener, or
+        // The answers listened to here have to match those removed in OnRemoveListener, or
         // handlers keep firing after the panel closes.
-        GameMain.Instance.evt.AddListener(2070, Response_GetArenaMain_Handler);
-        GameMain.Instance.evt.AddListener(2078, Response_BuyArenaAtkNum_Handler);
-        GameMain.Instance.evt.AddListener(2079, Response_ClearArenaAtkCd_Handler);
+        GameMain.Instance.evt.AddListener(Opcodes.Response_GetArenaMain, Response_GetArenaMain_Handler);
+        GameMain.Instance.evt.AddListener(Opcodes.Response_BuyArenaAtkNum, Response_BuyArenaAtkNum_Handler);
+        GameMain.Instance.evt.AddListener(Opcodes.Response_ClearArenaAtkCd, Response_ClearArenaAtkCd_Handler);
         // A VIP level change alters the maximum attempt count, so the panel asks for the data
         // again.
         GameMain.Instance.dataPool.roleModel.vipLevelChangeSignal += OnVipChanged;
@@ -129,9 +129,9 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2070, Response_GetArenaMain_Handler);
-        GameMain.Instance.evt.RemoveListener(2078, Response_BuyArenaAtkNum_Handler);
-        GameMain.Instance.evt.RemoveListener(2079, Response_ClearArenaAtkCd_Handler);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_GetArenaMain, Response_GetArenaMain_Handler);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_BuyArenaAtkNum, Response_BuyArenaAtkNum_Handler);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_ClearArenaAtkCd, Response_ClearArenaAtkCd_Handler);
         GameMain.Instance.dataPool.roleModel.vipLevelChangeSignal -= OnVipChanged;
     }
 

@@ -39,9 +39,9 @@ public class MessagerListItem : DragItemPanel
     public override void InitModel(object curargs)
     {
         model = (MessageUnit)curargs;
-        // A player with union_id 0 sees type 0, other players type 1; BtnClick and InitView both
-        // branch on this value.
-        type = (MessagerType)(GameMain.Instance.dataPool.roleInfo.union_id.Equals(0) ? 0 : 1);
+        // A player with union_id 0 sees his own messages, other players the guild's; BtnClick and
+        // InitView both branch on this value.
+        type = GameMain.Instance.dataPool.roleInfo.union_id == 0 ? MessagerType.Mine_Message : MessagerType.Guild_Message;
         // Handlers are assigned on every InitModel call, so a reused row keeps one of each.
         UIEventListener.Get(cancleApplyBtn.gameObject).onClick = BtnClick;
         UIEventListener.Get(joinBtn.gameObject).onClick = BtnClick;

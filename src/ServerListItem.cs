@@ -19,7 +19,7 @@ public class CurServerGroupUnit : DragItemPanel
         this.group = (SelectServerData.WsServerUnit[])_args[1];
         this.parent = (ServerListPanel)_args[2];
         // Group index 0 shows 1–20, index 2 shows 41–60.
-        ShowServerInfo(this.index * 20 + 1, this.index * 20 + 20);
+        ShowServerInfo(this.index * SystemDataContant.server_show_fragment + 1, this.index * SystemDataContant.server_show_fragment + SystemDataContant.server_show_fragment);
     }
 
     public void ShowServerInfo(int start, int end)
@@ -52,29 +52,29 @@ public class CurServerUnit : DragItemPanel
 
     public void ShowServerInfo(int serverIndex, SelectServerData.WsServerUnit curServer)
     {
-		serverIndexLabel.text = GameTools.GetErrCodeText (8178,new string[]{serverIndex.ToString ()}) ;
+		serverIndexLabel.text = GameTools.GetErrCodeText ((int)ECodeText.CODE_TEXT_WS_DIS,new string[]{serverIndex.ToString ()}) ;
         // States 0–4 each set their own text and colour; any other state keeps the previous text
         // and colour.
         switch (curServer.state)
         {
             case 0:
-                serverStateLabel.text = GameTools.GetErrCodeText(1042);
+                serverStateLabel.text = GameTools.GetErrCodeText((int)ECodeText.CODE_TEXT_SEROVER_GOOD);
                 serverStateLabel.color = new Color(0.03529412f, 1, 0);
                 break;
             case 1:
-                serverStateLabel.text = GameTools.GetErrCodeText(1044);
+                serverStateLabel.text = GameTools.GetErrCodeText((int)ECodeText.CODE_TEXT_SEROVER_REDICULE);
                 serverStateLabel.color = new Color(1, 1, 1);
                 break;
             case 2:
-                serverStateLabel.text = GameTools.GetErrCodeText(1040);
+                serverStateLabel.text = GameTools.GetErrCodeText((int)ECodeText.CODE_TEXT_SEROVER_WATCH);
                 serverStateLabel.color = new Color(0.6470588f, 0.6470588f, 0.6470588f);
                 break;
             case 3:
-                serverStateLabel.text = GameTools.GetErrCodeText(1043);
+                serverStateLabel.text = GameTools.GetErrCodeText((int)ECodeText.CODE_TEXT_SEROVER_CROWDED);
                 serverStateLabel.color = new Color(1, 0, 0);
                 break;
             case 4:
-                serverStateLabel.text = GameTools.GetErrCodeText(1041);
+                serverStateLabel.text = GameTools.GetErrCodeText((int)ECodeText.CODE_TEXT_SEROVER_HOT);
                 serverStateLabel.color = new Color(1, 0.972549f, 0);
                 break;
         }

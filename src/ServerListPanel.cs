@@ -59,9 +59,8 @@ public class ServerListPanel :MonoBehaviour
         ArrayList objList = new ArrayList();
         for (int i = 0; i < (groups).Length; i++)
         {
-            // Numbering assumes 20 servers per group, e.g. index 1, i 0 gives 21; it drifts if
-            // server_show_fragment is not 20.
-            objList.Add(new object[] { index*20+i+1, (groups)[i] });
+            // Numbering follows the group size, e.g. index 1, i 0 gives 21.
+            objList.Add(new object[] { index*SystemDataContant.server_show_fragment+i+1, (groups)[i] });
         }
 
         string uiPath = UI.DragItem.CurServerUnit;

@@ -4,7 +4,7 @@ using UnityEngine;
 
 
 /// <summary>
-/// Ship icon that plays a creation effect when event 2103 arrives for the ship being assembled.
+/// Ship icon that plays a creation effect when the create-ship answer (Opcodes.RESPONSE_CREATESHIP) arrives for the ship being assembled.
 /// </summary>
 public class ShipGrid : DragItemPanel
 {
@@ -28,14 +28,14 @@ public class ShipGrid : DragItemPanel
     /// </summary>
     void OnEnable()
     {
-        GameMain.Instance.evt.AddListener(2103, resp_createShip);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_CREATESHIP, resp_createShip);
         fx.ForEach(t => t.gameObject.SetActive(false));
         Clear();
     }
 
     void OnDisable()
     {
-        GameMain.Instance.evt.RemoveListener(2103, resp_createShip);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_CREATESHIP, resp_createShip);
         // Effects still running are cancelled so they don't outlive the grid.
         if (effect2 != null && !effect2.isDead)
         {

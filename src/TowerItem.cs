@@ -59,7 +59,7 @@ public class TowerItem : DragItemPanel
 
 		// State 0 or below draws the whole tower in black. Any higher state draws it in white, and
 		// above 1 it also shows the pass sign.
-		if ((int)towerNodeModel.curState <= 0) {
+		if (towerNodeModel.curState <= TowerNodeModel.CurState.isLock) {
 			tower.GetComponentsInChildren<UIWidget> ().ToList ().ForEach (t => {
 				t.color = Color.black;
 			});
@@ -68,7 +68,7 @@ public class TowerItem : DragItemPanel
 				t.color = Color.white;
 			});
 
-			if ((int)towerNodeModel.curState>1)
+			if (towerNodeModel.curState>TowerNodeModel.CurState.isUnlock_NoPass)
 			{
 				passSgin.SetActive (true);
 			}

@@ -708,35 +708,35 @@ public class UI
     /// <returns></returns>
     public static int GetLayer(PANEL_ID panelId)
     {
-        // Panel ids map to layers by numeric range, so the order of PANEL_ID values decides the
-        // layer. Ids 0 to 28 get Layer[0] (100), 29 to 119 get Layer[1] (200), 120 to 122 get
-        // Layer[2] (250), and 123 to 171 get Layer[3] (300). Inserting or reordering enum members
-        // moves every later panel across these bounds, so the bounds must change with the enum. A
-        // negative id cast to PANEL_ID is also below 29 and lands on layer 100.
-        if ((int)panelId < 29)
+        // Panel ids map to layers by range, bounded by the marker members Layer100 (29), Layer200
+        // (120), Layer250 (123) and Layer300 (172): ids 0 to 28 get Layer[0] (100), 29 to 119 get
+        // Layer[1] (200), 120 to 122 get Layer[2] (250), and 123 to 171 get Layer[3] (300). A panel
+        // belongs to the band before the next marker after it in the enum. A negative id cast to
+        // PANEL_ID is also below Layer100 and lands on layer 100.
+        if (panelId < PANEL_ID.Layer100)
         {
             // The bounds are strict "<" tests, so id 29 already belongs to the next layer. For
             // example, id 28 returns 100 and id 29 returns 200.
             return Layer[0]; // 100
         }
         //这个时候是< 120
-        else if ((int)panelId < 120)
+        else if (panelId < PANEL_ID.Layer200)
         {
             // Checks run from lowest to highest, so each branch only has to test its upper bound.
             // For example, id 119 returns 200 and id 120 returns 250.
             return Layer[1]; // 200
         }
         //这个时候是< 123
-        else if ((int)panelId < 123)
+        else if (panelId < PANEL_ID.Layer250)
         {
             // This band holds only three ids, 120, 121 and 122, so one enum member added or
             // removed near it changes which panels sit on layer 250.
             return Layer[2]; // 250
         }
         //这个时候是< 172
-        else if ((int)panelId < 172)
+        else if (panelId < PANEL_ID.Layer300)
         {
-            // Ids 123 to 171 return 300. Id 172 and any larger value fall through to int.MinValue.
+            // Ids 123 to 171 return 300. Layer300 (172) and any larger value fall through to int.MinValue.
             return Layer[3]; // 300
         }
         //超出界限就返回最小值

@@ -33,7 +33,7 @@ public class ArenaTests
     public void MainMenuOpensTheArenaWithTheServersAnswer()
     {
         string s = Open();
-        Assert.Equal(0, GameHarness.server.Request<GetArenaMainRequest>(70).type);
+        Assert.Equal(0, GameHarness.server.Request<GetArenaMainRequest>(Opcodes.Request_GetArenaMain).type);
         foreach (string line in new string[] { "Left/Sprite/zhandouliText = 12000", "Left/rank/paimingText = 57", "Left/rank/lishizuigaoText = 3",
             "Left/rank/junxian/junxianText = Corporal", "Left/daily/fame = 150/300", "Left/daily/gold = 200", "Left/rank/reward = 50",
             "Left/rank/rankingUpNum = 6", "Right/Sprite/shengyuText = 3/8", "Right/Sprite/recover_lab = Next attempt in 00:29:5",
@@ -52,18 +52,18 @@ public class ArenaTests
     {
         Open();
         Do("click " + P + "Right/fresh_btn");
-        Assert.Equal(1, GameHarness.server.Request<GetArenaMainRequest>(70).type);
+        Assert.Equal(1, GameHarness.server.Request<GetArenaMainRequest>(Opcodes.Request_GetArenaMain).type);
 
         pool.itemsDic[28].num = 0;
         Assert.Contains(Box + "Label = Use 1 Arena Ticket to restore attempts?", Do("click " + P + "Right/Sprite/recover_btn"));
         Assert.Contains("MainScene/300/Tip = Not enough Arena Ticket", Do("click " + Box + "BtnSure"));
         pool.itemsDic[28].num = 2;
         Assert.Contains(P + "Right/Sprite/recover_btn/challengeVolume_lab = 2", Do("click " + P + "Right/fresh_btn"));
-        int asked = GameHarness.Sent(70);
+        int asked = GameHarness.Sent(Opcodes.Request_GetArenaMain);
         Do("click " + P + "Right/Sprite/recover_btn");
         Do("click " + Box + "BtnSure");
-        Assert.Equal(1, GameHarness.Sent(78));
-        Assert.Equal(asked + 1, GameHarness.Sent(70));
+        Assert.Equal(1, GameHarness.Sent(Opcodes.Request_BuyArenaAtkNum));
+        Assert.Equal(asked + 1, GameHarness.Sent(Opcodes.Request_GetArenaMain));
 
         string s = Do("click " + P + "guizheshuomingB");
         Assert.Contains("rulePanel/rank = 57", s);
@@ -71,7 +71,7 @@ public class ArenaTests
         Assert.DoesNotContain("rulePanel", Do("click MainScene/300/rulePanel/BtnClose"));
 
         Assert.Contains("MainScene/300/CommandPanel/Label = gold 200, arena score 20", Do("click " + P + "titleReward/BoxCollider"));
-        Assert.Equal(1, GameHarness.Sent(800));
+        Assert.Equal(1, GameHarness.Sent(Opcodes.Request_GetArenaTitleReward));
         Assert.DoesNotContain("titleReward", Do("click MainScene/300/CommandPanel/BtnSure"));
         Assert.Equal(0, PlayerLoop.errorCount);
     }
@@ -93,25 +93,25 @@ public class ArenaTests
         pool.roleInfo.diamond = 9;
         Assert.Contains("MainScene/300/Tip = Not enough diamonds (9)", Do("click " + Box + "BtnSure"));
         pool.roleInfo.diamond = 10;
-        int asked = GameHarness.Sent(70);
+        int asked = GameHarness.Sent(Opcodes.Request_GetArenaMain);
         Do("click " + P + "Right/Sprite/reset_btn");
         Do("click " + Box + "BtnSure");
-        Assert.Equal(1, GameHarness.Sent(79));
-        Assert.Equal(asked + 1, GameHarness.Sent(70));
+        Assert.Equal(1, GameHarness.Sent(Opcodes.Request_ClearArenaAtkCd));
+        Assert.Equal(asked + 1, GameHarness.Sent(Opcodes.Request_GetArenaMain));
 
         Do("wait 55");
-        Assert.Equal(asked + 1, GameHarness.Sent(70));
+        Assert.Equal(asked + 1, GameHarness.Sent(Opcodes.Request_GetArenaMain));
         Do("wait 4");
-        Assert.Equal(asked + 2, GameHarness.Sent(70));
+        Assert.Equal(asked + 2, GameHarness.Sent(Opcodes.Request_GetArenaMain));
 
         GetArenaMainResponse a = Answer();
         a.atkNum = 8;
-        GameHarness.server.Push(2070, a);
+        GameHarness.server.Push(Opcodes.Response_GetArenaMain, a);
         Assert.Contains(P + "Right/Sprite/recover_lab = Attempts full", Do("show"));
 
         // A later refresh in cooldown blocks the challenge again.
         a.atkCd = 60;
-        GameHarness.server.Push(2070, a);
+        GameHarness.server.Push(Opcodes.Response_GetArenaMain, a);
         Do("show");
         MainScene_ArenaInitShowPanel arena = (MainScene_ArenaInitShowPanel)SceneMgr.Instance.current.panels[PANEL_ID.MainScene_ArenaPanel];
         Do("click " + P + "Right/duishouL/" + arena.challengUnitsList.transform.GetChild(0).name + "/btn");
@@ -143,14 +143,14 @@ public class ArenaTests
         Assert.DoesNotContain("jingjiPanel", s);
         Assert.Contains(P + "Left/rank/paimingText = 57", Do("click MainScene/100/paihangjiemian/BtnClose"));
 
-        int asked = GameHarness.Sent(70);
+        int asked = GameHarness.Sent(Opcodes.Request_GetArenaMain);
         pool.roleModel.vipLv = 2;
         Assert.Contains(P + "Right/Sprite/shengyuText = 3/7", Do("show"));
-        Assert.Equal(asked + 1, GameHarness.Sent(70));
+        Assert.Equal(asked + 1, GameHarness.Sent(Opcodes.Request_GetArenaMain));
 
         GetArenaMainResponse a = Answer();
         a.title = 3;
-        GameHarness.server.Push(2070, a);
+        GameHarness.server.Push(Opcodes.Response_GetArenaMain, a);
         Assert.Contains("rankLevelUpTipsPanel/title = Sergeant", Do("show"));
         Assert.Equal(3, pool.roleModel.arenaTitle);
 
