@@ -45,12 +45,12 @@ public class BaiduPlatform : AndroidPlatform {
 		Debug.Log ("-- silent -- baidu totalAmount = " + totalAmount);
 		// Fixed value sent with every purchase.
 		int bfb = 10;
-		// Despite its name this holds the comma-joined server, role, recharge id and type tag.
-		string moneyExchange = serverID + "," + roleId.ToString()
+		// The comma-joined server, role, recharge id and type tag.
+		string extenddata = serverID + "," + roleId.ToString()
 			+ "," + rechargeId.ToString () + "," + ((int)PlatformManager.pay_info.type).ToString ();
 		string authUserId = PlatformManager.pay_info.userId;
 		
-		callStaticMethod ("pay", orderId, goodsName, (long)totalAmount,bfb, moneyExchange, authUserId);
+		callStaticMethod ("pay", orderId, goodsName, (long)totalAmount,bfb, extenddata, authUserId);
 	}
 	
 	public override void exitSDK()

@@ -37,9 +37,9 @@ public class EmblemListItrm : DragItemPanel
 			// The emblem choice only goes to the create-guild panel, and only while the emblem
 			// panel is hidden and the create panel is visible.
 			if (!panel.isVisable) {
-				CreateGuildPanel panel1 = Singleton<SceneMgr>.Instance.current.panels [PANEL_ID.Guild_Create_Panel]as CreateGuildPanel;
-				if (panel1.isVisable) {
-					panel1.emblemId=model.id;
+				CreateGuildPanel createPanel = Singleton<SceneMgr>.Instance.current.panels [PANEL_ID.Guild_Create_Panel]as CreateGuildPanel;
+				if (createPanel.isVisable) {
+					createPanel.emblemId=model.id;
 				}
 			}
 		}

@@ -12,17 +12,17 @@ public class GuildResWarResultSoulItem : MonoBehaviour {
 	public void InitView(RewardSoul soul){
 		// Heroes not found in the local hero cache are skipped, and the slot keeps whatever it
 		// showed before.
-		CacheSoul ssoul = GameMain.Instance.dataPool.herosDic.ContainsKey (soul.pid) ? 
+		CacheSoul cacheSoul = GameMain.Instance.dataPool.herosDic.ContainsKey (soul.pid) ? 
 			GameMain.Instance.dataPool.herosDic[soul.pid] : null;
-		if (ssoul == null) {
+		if (cacheSoul == null) {
 			return;
 		}
 
-		GameTools.ShowSoulQIcon(this.goHeroIcon, ssoul.soulId);
-		GameTools.ShowQualityIcon(this.qualityIcon, ssoul.quality);
-		this.goHeroLevel.text = ssoul.level.ToString();
+		GameTools.ShowSoulQIcon(this.goHeroIcon, cacheSoul.soulId);
+		GameTools.ShowQualityIcon(this.qualityIcon, cacheSoul.quality);
+		this.goHeroLevel.text = cacheSoul.level.ToString();
 		// Shows the experience gained from the reward, not the hero's total.
 		this.goHeroExp.text = soul.exp.ToString();
-		NGUITools.ShowSoulStar (goHeroStar, ssoul.soulId, ssoul.quality);
+		NGUITools.ShowSoulStar (goHeroStar, cacheSoul.soulId, cacheSoul.quality);
 	}
 }

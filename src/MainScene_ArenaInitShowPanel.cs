@@ -50,9 +50,9 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
         labCurrArenaSocre = basePanel.label[0];
         labCurrArenaGold = basePanel.label[1];
         labShengWang = basePanel.label[2];
-        foreach (GameObject g_i in basePanel.btns)
+        foreach (GameObject btn in basePanel.btns)
         {
-	        UIEventListener.Get(g_i).onClick += OnBtnClick;
+	        UIEventListener.Get(btn).onClick += OnBtnClick;
         }
         titleRewardView = basePanel.view[0];
 
@@ -419,10 +419,10 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
         leftAtkNumLabel.text = leftNumFromServer + "/" + vip_atk_num;
         this.response = response;
 		this.curSaveDefendMatrix = response.defMatrix;
-        int atkCdRequest = response.atkCd;
-        // canNotTake is true only when attempts remain and no cooldown is running; it is passed to
-        // ShowAreanUnits as canChallenge, which decides whether challenge buttons get a handler.
-        bool canNotTake = false;
+        int atkCd = response.atkCd;
+        // canChallenge is true only when attempts remain and no cooldown is running; ShowAreanUnits
+        // uses it to decide whether challenge buttons get a handler.
+        bool canChallenge = false;
         // At the full attempt count the recovery countdown has nothing to restore, so it is
         // cancelled and a fixed text is shown.
         if (leftNumFromServer == vip_atk_num)
@@ -443,30 +443,30 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
         // 判断挑战次数是否大于0 大于0 允许点击
         if (leftNumFromServer > 0)
         {
-            if (atkCdRequest > 0)
+            if (atkCd > 0)
             {
-                canNotTake = false;
+                canChallenge = false;
                 atkCdLabel.gameObject.SetActive(true);
                 reset_btn.GetComponent<SetButtonAtate>().SetState(true);
                 // The cooldown timer drives the CD label through OnUpdate and requests fresh data
                 // when it finishes.
-                vp_Timer.In(atkCdRequest, OnTimerComplete, updateChallengeCdTimer);
+                vp_Timer.In(atkCd, OnTimerComplete, updateChallengeCdTimer);
             }
             else
             {
-                canNotTake = true;
+                canChallenge = true;
                 reset_btn.GetComponent<SetButtonAtate>().SetState(false);
                 atkCdLabel.gameObject.SetActive(false);
             }
         }
         else
         {
-            canNotTake = false;
-            if (atkCdRequest > 0)
+            canChallenge = false;
+            if (atkCd > 0)
             {
                 atkCdLabel.gameObject.SetActive(true);
                 reset_btn.GetComponent<SetButtonAtate>().SetState(true);
-                vp_Timer.In(atkCdRequest, OnTimerComplete, updateChallengeCdTimer);
+                vp_Timer.In(atkCd, OnTimerComplete, updateChallengeCdTimer);
             }
             else
             {
@@ -480,7 +480,7 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
             challengeUnits.Add(response.unit[i]);
         }
 
-        ShowAreanUnits(challengeUnits, canNotTake);
+        ShowAreanUnits(challengeUnits, canChallenge);
 
         //left defend squad
         if (response.type == 1)//如果刷新对手矩阵 不刷新我的防守矩阵

@@ -380,10 +380,9 @@ public class MainScene_HeroDetailPanel : PanelUnit
         sub_view_mgr.CloseCurStar();
         // The slot position is read before the model is rebuilt, then used to reselect the same
         // slot in the new model.
-        int index = model.curSelectItemModel.pos;
-        CacheSoul tmpVo = model.soul;
-        AppFacade.Instance.m_modelMap["HeroDetailModel"] = new HeroDetailModel(tmpVo);
-        model.curSelectItemModel = model.equipDetails[index];
+        int pos = model.curSelectItemModel.pos;
+        AppFacade.Instance.m_modelMap["HeroDetailModel"] = new HeroDetailModel(model.soul);
+        model.curSelectItemModel = model.equipDetails[pos];
         MainScene_HeroDetailPanel _herodetailPanel = Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.MainScene_HeroDetailPanel]
                                                     as MainScene_HeroDetailPanel;   
         // Called before FreshHeroInfo so the tip compares against the power recorded before the
@@ -399,10 +398,9 @@ public class MainScene_HeroDetailPanel : PanelUnit
     public void resp_upEquipLv()
     {
         sub_view_mgr.CloseCurStar();
-        int index = model.curSelectItemModel.pos;
-        CacheSoul tmpVo = model.soul;
-        AppFacade.Instance.m_modelMap["HeroDetailModel"] = new HeroDetailModel(tmpVo);
-        model.curSelectItemModel = model.equipDetails[index];
+        int pos = model.curSelectItemModel.pos;
+        AppFacade.Instance.m_modelMap["HeroDetailModel"] = new HeroDetailModel(model.soul);
+        model.curSelectItemModel = model.equipDetails[pos];
         FreshEquipsInfo();
         FreshHeroInfo();
     }

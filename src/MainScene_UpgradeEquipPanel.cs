@@ -241,8 +241,8 @@ public class MainScene_UpgradeEquipPanel : PanelUnit
           string strJob=string.Empty;
           // value2 holds comma-separated troop type ids; each is parsed with int.Parse, which
           // throws on a non-number entry.
-          string[] type = model.itemVo.value2.Split(',');
-          foreach (var item in type)
+          string[] jobIds = model.itemVo.value2.Split(',');
+          foreach (var item in jobIds)
           {
               strJob=GameTools.GetArrStringToString(new string[]{strJob,GameMain.Instance.dataPool.getBingZhongName(int.Parse(item)),","});
           }

@@ -102,8 +102,7 @@ public class PlatformManager {
 				break;
 			case PLATFORM_TYPE.PLATFORM_BAIDU://创建百度平台对象
 				platform = new BaiduPlatform();
-				// Baidu is given the Jinli payment type here, not a Baidu one.
-				pay_info.paymentType = PAYMENT_TYPE.JINLI_PAY;
+				pay_info.paymentType = PAYMENT_TYPE.BAIDU_PAY;
 				break;
 			// Any unlisted platform type gets KXPlatform with no payment type.
 			default:

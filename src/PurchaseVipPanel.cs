@@ -43,14 +43,14 @@ public class PurchaseVipPanel : MonoBehaviour
     /// </summary>
     private void BtnClick(GameObject goObj)
     {
-        int Price;
+        int price;
         switch (goObj.name)
         {
             case "btnBuy":
-                // Price comes from config entry 3, the VIP bundle, but the packet sends buyType,
-                // so this check assumes buyType is 3.
-                Price = Singleton<StaticDataPool>.Instance.configManuPool.GetConfigManuVo(3).cost;
-                if (Singleton<DataPool>.Instance.roleInfo.diamond >= Price)
+                // The price comes from config entry 3, the VIP bundle, but the packet sends
+                // buyType, so this check assumes buyType is 3.
+                price = Singleton<StaticDataPool>.Instance.configManuPool.GetConfigManuVo(3).cost;
+                if (Singleton<DataPool>.Instance.roleInfo.diamond >= price)
                 {
                     CManuPacket packet = new CManuPacket();
                     packet.data.manuId = buyType;
@@ -126,8 +126,8 @@ public class PurchaseVipPanel : MonoBehaviour
         buyType = type;
 
 
-        int ticket = Singleton<StaticDataPool>.Instance.configManuPool.GetConfigManuVo(3).cost;
-        txtPrice.text = ticket.ToString();
+        int price = Singleton<StaticDataPool>.Instance.configManuPool.GetConfigManuVo(3).cost;
+        txtPrice.text = price.ToString();
 
         // items must hold at least drops.Count cells, or items[i] throws.
         for (int i = 0; i < drops.Count; i++)

@@ -25,10 +25,10 @@ public class ResourceExtracManager : UnitySingleton<ResourceExtracManager> {
 		// of 0.
 		this.allNum = 0;
 		this.curNum =0;
-		string PersistResource = ResourceCommon.getPersistPath("Version.bytes");
+		string persistVersionFile = ResourceCommon.getPersistPath("Version.bytes");
 		// Extraction runs only when the folder or Version.bytes is missing. Version.bytes is
 		// written last, so an interrupted run repeats on the next launch.
-		if(!Directory.Exists(ResourceCommon.mPersistAssetPath) || !File.Exists(PersistResource))
+		if(!Directory.Exists(ResourceCommon.mPersistAssetPath) || !File.Exists(persistVersionFile))
 		{
 			ResourceCommon.CheckFolder(ResourceCommon.mPersistAssetPath);
 			StartCoroutine(OnExtractVersion());
@@ -89,10 +89,10 @@ public class ResourceExtracManager : UnitySingleton<ResourceExtracManager> {
 	/// <param name="version_content">Version_content.</param>
 	/// <returns></returns>
 	private IEnumerator ExtractAllFiles(string  version_content){
-		VersionResourceFile mServerPathMD5 = new VersionResourceFile();
-		this.parseResourceVersionFile(version_content, ref mServerPathMD5);
-		this.allNum = mServerPathMD5.mPathMD5.Keys.Count;
-		foreach (string path in mServerPathMD5.mPathMD5.Keys) 
+		VersionResourceFile versionFile = new VersionResourceFile();
+		this.parseResourceVersionFile(version_content, ref versionFile);
+		this.allNum = versionFile.mPathMD5.Keys.Count;
+		foreach (string path in versionFile.mPathMD5.Keys) 
 		{
 			string infile = ResourceCommon.getLocalStreamAssetPath(path);
 			string outfile = ResourceCommon.getPersistPath(path);

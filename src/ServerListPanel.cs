@@ -54,13 +54,13 @@ public class ServerListPanel :MonoBehaviour
 
     }
 
-    public void RresthCurSeverList(int index , SelectServerData.WsServerUnit[] groups)
+    public void RresthCurSeverList(int index , SelectServerData.WsServerUnit[] servers)
     {
         ArrayList objList = new ArrayList();
-        for (int i = 0; i < (groups).Length; i++)
+        for (int i = 0; i < servers.Length; i++)
         {
             // Numbering follows the group size, e.g. index 1, i 0 gives 21.
-            objList.Add(new object[] { index*SystemDataContant.server_show_fragment+i+1, (groups)[i] });
+            objList.Add(new object[] { index*SystemDataContant.server_show_fragment+i+1, servers[i] });
         }
 
         string uiPath = UI.DragItem.CurServerUnit;

@@ -4,7 +4,8 @@ using UnityEngine;
 
 
 /// <summary>
-/// Ship icon that plays a creation effect when the create-ship answer (Opcodes.RESPONSE_CREATESHIP) arrives for the ship being assembled.
+/// Ship icon that plays a creation effect when the create-ship answer (Opcodes.RESPONSE_CREATESHIP)
+/// arrives for the ship being assembled.
 /// </summary>
 public class ShipGrid : DragItemPanel
 {
@@ -13,8 +14,8 @@ public class ShipGrid : DragItemPanel
     public List<GameObject> fx;
     public TweenColor tweenColor;
 
-    private IEffect effect2;
-    private IEffect effect;
+    private IEffect shipEffect;
+    private IEffect particleEffect;
 
     /// <summary>
     /// 包含了loadIcon 加载的Icon
@@ -37,13 +38,13 @@ public class ShipGrid : DragItemPanel
     {
         GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_CREATESHIP, resp_createShip);
         // Effects still running are cancelled so they don't outlive the grid.
-        if (effect2 != null && !effect2.isDead)
+        if (shipEffect != null && !shipEffect.isDead)
         {
-            effect2.Cancel();
+            shipEffect.Cancel();
         }
-        if (effect != null && !effect.isDead)
+        if (particleEffect != null && !particleEffect.isDead)
         {
-            effect.Cancel();
+            particleEffect.Cancel();
         }
 
         // Every icon bundle loaded for an effect is released once, then the list is cleared so
@@ -82,10 +83,10 @@ public class ShipGrid : DragItemPanel
             icon.enabled = false;
 
             transform.Find((ResourcePath.FxTmp.UIId.u_motherShip).ToString()).gameObject.SetActive(true);
-            effect2 = UnitySingleton<FxSpawnMgrV2>.Instance.CreateUIFx(ResourcePath.FxTmp.UIId.u_motherShip, transform);
+            shipEffect = UnitySingleton<FxSpawnMgrV2>.Instance.CreateUIFx(ResourcePath.FxTmp.UIId.u_motherShip, transform);
             // The effect material needs the child "Plane" with a Renderer; the ship texture goes
             // into its "_caise" property.
-            Material mat = effect2.fx.transform.Find("Plane").GetComponent<Renderer>().material;
+            Material mat = shipEffect.fx.transform.Find("Plane").GetComponent<Renderer>().material;
 
             ResourceUnit unit = UnitySingleton<ResourcesManager>.Instance.loadIcon(ResourcePath.Icon.shipPrePath, shipId + "");
             Sprite icon_sprite = unit.Asset as Sprite;
@@ -94,10 +95,10 @@ public class ShipGrid : DragItemPanel
             mat.SetTexture("_caise", icon_sprite.texture);
 
             transform.Find((ResourcePath.FxTmp.UIId.u_motherShipParicle).ToString()).gameObject.SetActive(true);
-            effect = UnitySingleton<FxSpawnMgrV2>.Instance.CreateUIFx(ResourcePath.FxTmp.UIId.u_motherShipParicle, transform);
+            particleEffect = UnitySingleton<FxSpawnMgrV2>.Instance.CreateUIFx(ResourcePath.FxTmp.UIId.u_motherShipParicle, transform);
             // When the particle effect ends the normal icon is restored and message 4000100 is
             // broadcast.
-            effect.destroySignal += delegate(IEffect deadEffect)
+            particleEffect.destroySignal += delegate(IEffect deadEffect)
             {
                 Clear();
                 icon.enabled = true;

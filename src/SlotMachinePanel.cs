@@ -89,16 +89,16 @@ public class SlotMachinePanel : MonoBehaviour
 
         for (int i = 0; i < muData.unit.Count; i++)
         {
-            ManuUnit vo1 = muData.unit[i];
-            switch (vo1.manuId)
+            ManuUnit manu = muData.unit[i];
+            switch (manu.manuId)
             {
                 case 1:
                     CfgConstVo gold = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(18);
-                    CacheItem item1 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(gold.value);
+                    CacheItem goldItem = GameMain.Instance.dataPool.packageModel.GetItemByItemId(gold.value);
                     int goldHave = 0;
-                    if(item1 != null)
+                    if(goldItem != null)
                     {
-                        goldHave = item1.num;
+                        goldHave = goldItem.num;
                     }
 
 
@@ -134,22 +134,22 @@ public class SlotMachinePanel : MonoBehaviour
                     }
 
                   
-                    commonManu = vo1;
+                    commonManu = manu;
                     commonTimeWarch.txt_time.text = GameTools.GetErrCodeText(8109, new string[] { commonManu.freeNum.ToString()});
                     OneCommonHong.SetActive(false);
                     // freeNum > 0 means free common draws remain but the cooldown is running; with
                     // none left the end callback runs straight away and shows the paid price.
-                    if(vo1.freeNum > 0)
+                    if(manu.freeNum > 0)
                     {
                         commonFree = false;
                         goCommonOnePic.SetActive(true);
 						// A timer already at zero ends at once; SetIntervalTime is still called
 						// with that value after.
-						if (vo1.freeTm <= 0)
+						if (manu.freeTm <= 0)
 						{
 							CommonEndTimeCallBack();
 						}
-                        commonTimeWarch.SetIntervalTime(vo1.freeTm, CommonEndTimeCallBack, string.Empty, GameTools.GetErrCodeText(8177), false,false);//计时中
+                        commonTimeWarch.SetIntervalTime(manu.freeTm, CommonEndTimeCallBack, string.Empty, GameTools.GetErrCodeText(8177), false,false);//计时中
                     }
                     else
                     {
@@ -159,11 +159,11 @@ public class SlotMachinePanel : MonoBehaviour
                     break;
                 case 2:
                     CfgConstVo diamond = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(19);
-                    CacheItem item2 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(diamond.value);
+                    CacheItem diamondItem = GameMain.Instance.dataPool.packageModel.GetItemByItemId(diamond.value);
                     int diamondHave = 0;
-                    if (item2 != null)
+                    if (diamondItem != null)
                     {
-                        diamondHave = item2.num;
+                        diamondHave = diamondItem.num;
                     }
 
                     Sprite sp_diamond_item = GameTools.LoadAssetIconByType("Icon/item/24401", ResourceCommon.MainDirectType.IconItem);
@@ -199,17 +199,17 @@ public class SlotMachinePanel : MonoBehaviour
 
 
 
-                    advanceManu = vo1;
+                    advanceManu = manu;
 
                     // Premium draws have no free-count check: any positive freeTm is a running
                     // cooldown (the paid price shows with its icon), and zero or less means the
                     // free draw is ready now.
-                    if (vo1.freeTm > 0)
+                    if (manu.freeTm > 0)
                     {
                         OneAdvanceHong.SetActive(false);
                         advanceFree = false;
                         goAdvanceOnePic.SetActive(true);
-                        advanceTimeWarch.SetIntervalTime(vo1.freeTm, AdvanceEndTimeCallBack, string.Empty, GameTools.GetErrCodeText(8177), false, false);//计时中
+                        advanceTimeWarch.SetIntervalTime(manu.freeTm, AdvanceEndTimeCallBack, string.Empty, GameTools.GetErrCodeText(8177), false, false);//计时中
                     }
                     else
                     {
@@ -223,7 +223,7 @@ public class SlotMachinePanel : MonoBehaviour
                     tenTipsLab.text = GameTools.GetErrCodeText(2111);//：抽到指定活动英雄
                     // Hint one shows only before the first single draw; hint two shows only while
                     // fewer than two ten-draws are done.
-                    if(vo1.singleNum >= 1)
+                    if(manu.singleNum >= 1)
                     {
                         eventTipsOne.SetActive(false);
                     }
@@ -232,7 +232,7 @@ public class SlotMachinePanel : MonoBehaviour
                         eventTipsOne.SetActive(true);
                     }
 
-                    if (vo1.tenNum >= 2)
+                    if (manu.tenNum >= 2)
                     {
                         eventTipsTwo.SetActive(false);
                     }
@@ -243,7 +243,7 @@ public class SlotMachinePanel : MonoBehaviour
 
                     for(int j = 0; j < singleNums.Length; j++)
                     {
-                        if(vo1.singleNum + 1 == singleNums[j])
+                        if(manu.singleNum + 1 == singleNums[j])
                         {
                             oneTipsLab.gameObject.SetActive(true);
                             break;
@@ -253,7 +253,7 @@ public class SlotMachinePanel : MonoBehaviour
                     // switches to the guaranteed-hero text.
                     for (int j = 0; j < tenNums.Length; j++)
                     {
-                        if (vo1.tenNum + 1 == tenNums[j])
+                        if (manu.tenNum + 1 == tenNums[j])
                         {
                             tenTipsLab.text = GameTools.GetErrCodeText(2110);//保底：抽到英雄将领
                             break;
@@ -267,10 +267,10 @@ public class SlotMachinePanel : MonoBehaviour
 
                     // Starts at drop[1], so drop[0] is never shown, and the drop list must have at
                     // least five entries.
-                    cells[0].InitModel(BoxRewardType.item, vo1.drop[1]);
-                    cells[1].InitModel(BoxRewardType.item, vo1.drop[2]);
-                    cells[2].InitModel(BoxRewardType.item, vo1.drop[3]);
-                    cells[3].InitModel(BoxRewardType.item, vo1.drop[4]);
+                    cells[0].InitModel(BoxRewardType.item, manu.drop[1]);
+                    cells[1].InitModel(BoxRewardType.item, manu.drop[2]);
+                    cells[2].InitModel(BoxRewardType.item, manu.drop[3]);
+                    cells[3].InitModel(BoxRewardType.item, manu.drop[4]);
                     break;
             }
         }
@@ -349,11 +349,11 @@ public class SlotMachinePanel : MonoBehaviour
                 break;
             case "btnCommonBuyTen":
 
-                CfgConstVo goldcost1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(18);
-                CacheItem commonItem1 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(goldcost1.value);
+                CfgConstVo goldcostTen = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(18);
+                CacheItem commonItemTen = GameMain.Instance.dataPool.packageModel.GetItemByItemId(goldcostTen.value);
                 // Gold is checked only when there are fewer than 10 keys; free turns never cover a
                 // ten-draw.
-                if (commonItem1 == null || commonItem1.num < 10)
+                if (commonItemTen == null || commonItemTen.num < 10)
                 {
                     if (Singleton<DataPool>.Instance.roleInfo.gold < Singleton<StaticDataPool>.Instance.configManuPool.GetConfigManuVo(1).ten_cost)
                     {
@@ -417,14 +417,14 @@ public class SlotMachinePanel : MonoBehaviour
                 break;
             case "btnAdvanceBuyTen":
 
-                CfgConstVo diamondcost1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(19);
-                CacheItem diamondItem1 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(diamondcost1.value);
-                int diamondCount1 = 0; ;
-                if (diamondItem1 != null)
+                CfgConstVo diamondcostTen = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(19);
+                CacheItem diamondItemTen = GameMain.Instance.dataPool.packageModel.GetItemByItemId(diamondcostTen.value);
+                int diamondCountTen = 0;
+                if (diamondItemTen != null)
                 {
-                    diamondCount1 = diamondItem1.num;
+                    diamondCountTen = diamondItemTen.num;
                 }
-                if (diamondCount1 >= 10)
+                if (diamondCountTen >= 10)
                 {
 
                     packet = new CManuPacket();

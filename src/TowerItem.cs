@@ -31,8 +31,8 @@ public class TowerItem : DragItemPanel
 
 
 
-		string path1=UI.DragItem.prePath+"/"+UI.DragItem.BattleScene_TOWER_GetEventPanel;
-		GameObject go=GameTools.AddChild(Singleton<SceneMgr>.Instance.current.transform.gameObject,path1);
+		string path=UI.DragItem.prePath+"/"+UI.DragItem.BattleScene_TOWER_GetEventPanel;
+		GameObject go=GameTools.AddChild(Singleton<SceneMgr>.Instance.current.transform.gameObject,path);
 
 		TowerGetEventItem item=go.GetComponent<TowerGetEventItem>();
 		// ToList copies eventId, so the picker indexes its own list.
