@@ -46,11 +46,11 @@ public class BaiduPlatform : AndroidPlatform {
 		// Fixed value sent with every purchase.
 		int bfb = 10;
 		// The comma-joined server, role, recharge id and type tag.
-		string extenddata = serverID + "," + roleId.ToString()
-			+ "," + rechargeId.ToString () + "," + ((int)PlatformManager.pay_info.type).ToString ();
+		string extenddata = serverID + "," + roleId
+			+ "," + rechargeId + "," + ((int)PlatformManager.pay_info.type).ToString ();
 		string authUserId = PlatformManager.pay_info.userId;
 		
-		callStaticMethod ("pay", orderId, goodsName, (long)totalAmount,bfb, extenddata, authUserId);
+		callStaticMethod ("pay", orderId, goodsName, totalAmount,bfb, extenddata, authUserId);
 	}
 	
 	public override void exitSDK()

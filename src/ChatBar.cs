@@ -43,12 +43,12 @@ public class ChatBar : DragItemPanel
 			if(vo.fromRole.rid==GameMain.Instance.dataPool.acountInfo.rolerId)
 			{
 				colorStr="[FFFFFF]";
-				this.txtName.text=GameTools.GetArrStringToString(new string[]{colorStr,GameTools.GetErrCodeText(8049,new string[]{time.ToString()})});
+				this.txtName.text=GameTools.GetArrStringToString(new string[]{colorStr,GameTools.GetErrCodeText(8049,new string[]{time})});
 			}
 			else
 			{
 				colorStr="[FF9600]";
-				this.txtName.text=GameTools.GetArrStringToString(new string[]{colorStr,GameTools.GetErrCodeText(8050,new string[]{time.ToString(),vo.fromRole.name.ToString()})});
+				this.txtName.text=GameTools.GetArrStringToString(new string[]{colorStr,GameTools.GetErrCodeText(8050,new string[]{time,vo.fromRole.name.ToString()})});
 			}
 		}
 		
@@ -59,12 +59,12 @@ public class ChatBar : DragItemPanel
 			if(vo.fromRole.rid==GameMain.Instance.dataPool.acountInfo.rolerId)
 			{
 				colorStr="[FFFFFF]";
-				this.txtName.text=GameTools.GetArrStringToString(new string[]{colorStr,GameTools.GetErrCodeText(8047,new string[]{time.ToString()})});
+				this.txtName.text=GameTools.GetArrStringToString(new string[]{colorStr,GameTools.GetErrCodeText(8047,new string[]{time})});
 			}
 			else
 			{
 				colorStr="[00EE00]";
-				this.txtName.text=GameTools.GetArrStringToString(new string[]{colorStr,GameTools.GetErrCodeText(8048,new string[]{time.ToString(),vo.fromRole.name.ToString()})});
+				this.txtName.text=GameTools.GetArrStringToString(new string[]{colorStr,GameTools.GetErrCodeText(8048,new string[]{time,vo.fromRole.name.ToString()})});
 			}
 		}
 		else if(vo.type==com.torlebex.xxjn.proto.ChatType.CHAT_PRIVATE)
@@ -72,11 +72,11 @@ public class ChatBar : DragItemPanel
 			colorStr="[FF41DC]";
 			if(vo.fromRole.rid==GameMain.Instance.dataPool.acountInfo.rolerId)
 			{
-				this.txtName.text=GameTools.GetArrStringToString(new string[]{colorStr,GameTools.GetErrCodeText(8051,new string[]{time.ToString(),vo.toRole.name.ToString()})});
+				this.txtName.text=GameTools.GetArrStringToString(new string[]{colorStr,GameTools.GetErrCodeText(8051,new string[]{time,vo.toRole.name.ToString()})});
 			}
 			else
 			{
-				this.txtName.text=GameTools.GetArrStringToString(new string[]{colorStr,GameTools.GetErrCodeText(8052,new string[]{time.ToString(),vo.fromRole.name.ToString()})});
+				this.txtName.text=GameTools.GetArrStringToString(new string[]{colorStr,GameTools.GetErrCodeText(8052,new string[]{time,vo.fromRole.name.ToString()})});
 			}
 		}
 		else if(vo.type==com.torlebex.xxjn.proto.ChatType.CHAT_NOTIFICATION)

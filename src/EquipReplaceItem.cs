@@ -146,7 +146,7 @@ public class EquipReplaceItem : DragItemPanel
 
             // The replace view is hidden right after sending, without waiting for the server
             // reply.
-            if (replaceView.activeSelf == true)
+            if (replaceView.activeSelf)
             {
                 replaceView.SetActive(false);
             }

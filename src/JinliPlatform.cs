@@ -38,7 +38,7 @@ public class JinliPlatform : AndroidPlatform {
 		string roleId = PlatformManager.pay_info.roleId.ToString();
 		string rechargeId = PlatformManager.pay_info.rechargeId.ToString();
 		// Only role, recharge id and type; no server id is included.
-		string extenddata = roleId.ToString() + "," + rechargeId.ToString() + "," + ((int)PlatformManager.pay_info.type).ToString();
+		string extenddata = roleId + "," + rechargeId + "," + ((int)PlatformManager.pay_info.type).ToString();
 		string accountId = PlatformManager.pay_info.userId;
 
 		// The store screen does not open here; it opens when OnAmCreateOrderHander gets the

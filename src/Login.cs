@@ -13,15 +13,13 @@ public class Login : PanelUnit
     {
         // Init subscribes by the string form of the event id, so Release must remove with the same
         // string key and handler or the listener stays.
-        int loginEventId = (int)ET.UIGameLoginWnd;
-        EasyTouch.Messenger.AddListener(loginEventId.ToString(), Show);
+        EasyTouch.Messenger.AddListener(((int)ET.UIGameLoginWnd).ToString(), Show);
         EasyTouch.Messenger.AddListener(((int)ET.UIGameRoleSelectRoleWnd).ToString(), ShowSelectRole);
     }
 
     public override void Release()
     {
-        int loginEventId = (int)ET.UIGameLoginWnd;
-        EasyTouch.Messenger.RemoveListener(loginEventId.ToString(), Show);
+        EasyTouch.Messenger.RemoveListener(((int)ET.UIGameLoginWnd).ToString(), Show);
         EasyTouch.Messenger.RemoveListener(((int)ET.UIGameRoleSelectRoleWnd).ToString(), ShowSelectRole);
     }
 
@@ -162,7 +160,7 @@ public class Login : PanelUnit
                     // Hiding first and then broadcasting lets the platform login panel reappear,
                     // since it shows on this event.
                     Hide();
-                    EasyTouch.Messenger.Broadcast(((int)(ET.UIClosePTLoginShowRegist)).ToString());
+                    EasyTouch.Messenger.Broadcast(((int)ET.UIClosePTLoginShowRegist).ToString());
                 }
                 break;
             case "curServer":

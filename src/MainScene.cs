@@ -114,11 +114,10 @@ public class MainScene : BaseScene
         panels.Add(PANEL_ID.MainScene_EquipPanel     , new MainScene_EquipPanel()      { panelId=PANEL_ID.MainScene_EquipPanel     ,mResPath=UI.MainScene_EquipPanel   , sceneId=this.sceneId,sceneObj=this});
         panels.Add(PANEL_ID.MainScene_FrgmentPanel   , new MainScene_FrgmentPanel()    { panelId=PANEL_ID.MainScene_FrgmentPanel   ,mResPath=UI.MainScene_FrgmentPanel , sceneId=this.sceneId,sceneObj=this});
         panels.Add(PANEL_ID.MainScene_DrawPanel, new MainScene_DrawPanel() { panelId = PANEL_ID.MainScene_DrawPanel, mResPath = UI.MainScene_DrawPanel, sceneId = this.sceneId, sceneObj = this });
-        // The doubled semicolon ends an empty statement and has no effect.
-        panels.Add(PANEL_ID.MainScene_UseConfirmPanel, new MainScene_UseConfirmPanel() { panelId = PANEL_ID.MainScene_UseConfirmPanel, mResPath = UI.MainScene_UseConfirmPanel, sceneId = this.sceneId, sceneObj = this }); ;
-        panels.Add(PANEL_ID.MainScene_SellItemPanel, new MainScene_SellItemPanel() { panelId = PANEL_ID.MainScene_SellItemPanel, mResPath = UI.MainScene_SellItemPanel, sceneId = this.sceneId, sceneObj = this }); ;
-        panels.Add(PANEL_ID.MainScene_HeChengConfirmPanel, new MainScene_HeChengConfirmPanel() { panelId = PANEL_ID.MainScene_HeChengConfirmPanel, mResPath = UI.MainScene_HeChengConfirmPanel, sceneId = this.sceneId, sceneObj = this }); ;
-        panels.Add(PANEL_ID.Equip_ResolvePanel, new EquipResolvePanel() { panelId = PANEL_ID.Equip_ResolvePanel, mResPath = UI.Equip_ResolvePanel, sceneId = this.sceneId, sceneObj = this }); ;
+        panels.Add(PANEL_ID.MainScene_UseConfirmPanel, new MainScene_UseConfirmPanel() { panelId = PANEL_ID.MainScene_UseConfirmPanel, mResPath = UI.MainScene_UseConfirmPanel, sceneId = this.sceneId, sceneObj = this });
+        panels.Add(PANEL_ID.MainScene_SellItemPanel, new MainScene_SellItemPanel() { panelId = PANEL_ID.MainScene_SellItemPanel, mResPath = UI.MainScene_SellItemPanel, sceneId = this.sceneId, sceneObj = this });
+        panels.Add(PANEL_ID.MainScene_HeChengConfirmPanel, new MainScene_HeChengConfirmPanel() { panelId = PANEL_ID.MainScene_HeChengConfirmPanel, mResPath = UI.MainScene_HeChengConfirmPanel, sceneId = this.sceneId, sceneObj = this });
+        panels.Add(PANEL_ID.Equip_ResolvePanel, new EquipResolvePanel() { panelId = PANEL_ID.Equip_ResolvePanel, mResPath = UI.Equip_ResolvePanel, sceneId = this.sceneId, sceneObj = this });
         panels.Add(PANEL_ID.MainScene_SellAllDaoJuItems, new PanelUnit() { panelId = PANEL_ID.MainScene_SellAllDaoJuItems, mResPath = UI.MainScene_SellAllDaoJuItems, sceneId = this.sceneId, sceneObj = this });
         panels.Add(PANEL_ID.MainScene_DrawExchangePanel, new PanelUnit() { panelId = PANEL_ID.MainScene_DrawExchangePanel, mResPath = UI.MainScene_DrawExchangePanel, sceneId = this.sceneId, sceneObj = this });
 
@@ -230,9 +229,9 @@ public class MainScene : BaseScene
         panels.Add(PANEL_ID.Guild_Search_Result_Panel, new GuildSearchResultPanel() { panelId = PANEL_ID.Guild_Search_Result_Panel, mResPath = UI.Guild_Search_Result_Panel, sceneId = this.sceneId, sceneObj = this });
         panels.Add(PANEL_ID.Guild_Emblem_Panel,new GuildEmblemPanel() { panelId=PANEL_ID.Guild_Emblem_Panel, mResPath=UI.Guild_Emblem_Panel, sceneId=this.sceneId,sceneObj=this});
 
-        // The resource path is UI.MainScene_SoulPanel, the same prefab used on line 119. The guild
-        // hero picker reuses that layout with its own GuildResDefChooseHero logic under a separate
-        // key.
+        // The resource path is UI.MainScene_SoulPanel, the same prefab as PANEL_ID.MainScene_SoulPanel.
+        // The guild hero picker reuses that layout with its own GuildResDefChooseHero logic under a
+        // separate key.
         panels.Add(PANEL_ID.Guild_ResDef_Choose_Hero_Panel, new GuildResDefChooseHero() { panelId = PANEL_ID.Guild_ResDef_Choose_Hero_Panel, mResPath =UI.MainScene_SoulPanel, sceneId = this.sceneId, sceneObj = this });
         panels.Add(PANEL_ID.Guild_Res_War_Panel, new GuildResWarPanel() { panelId = PANEL_ID.Guild_Res_War_Panel, mResPath = UI.Guild_Res_War_Panel, sceneId = this.sceneId, sceneObj = this });
         panels.Add(PANEL_ID.Guild_Res_War_Info_Panel, new GuildResWarInfoPanel() { panelId = PANEL_ID.Guild_Res_War_Info_Panel, mResPath = UI.Guild_Res_War_Info_Panel, sceneId = this.sceneId, sceneObj = this });

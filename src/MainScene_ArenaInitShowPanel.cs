@@ -399,7 +399,7 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
         }
         else
         {
-            challengeVolumeLabel.text = (recoverItem.num).ToString();
+            challengeVolumeLabel.text = recoverItem.num.ToString();
         }
         // Same clamp as in Response_GetArenaMain_Handler so the title config lookup finds an
         // entry.
@@ -599,7 +599,7 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
     {
         float cdTime = updateChallengeCdTimer.DurationLeft;
         string strOfCdTime = vp_TimeUtility.TimeToString(cdTime, false, true, true, false, false, false, ':');
-        atkCdLabel.text = (strOfCdTime + string.Empty);
+        atkCdLabel.text = strOfCdTime;
     }
 
     public void UpdateRecoveryTimer()
@@ -629,7 +629,7 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
         // Caps the fame shown against the next title's fame_floor, so the label reads at most
         // "floor/floor"; e.g. fame 1500 with floor 1200 shows 1200. The next title (titleValue +
         // 1) must exist in the config, or the lookup returns null.
-        curAddFrameValue = rev.arenaFame > curCfgArenaTitleVo.fame_floor ? curCfgArenaTitleVo.fame_floor : curAddFrameValue = rev.arenaFame;
+        curAddFrameValue = rev.arenaFame > curCfgArenaTitleVo.fame_floor ? curCfgArenaTitleVo.fame_floor : rev.arenaFame;
 
         if (rev.title_reward)
         {

@@ -53,8 +53,8 @@ public class MeizuPlatform : AndroidPlatform {
 		// Server time is used both here and inside the order id.
 		long createTime = GameMain.Instance.dataPool.GetServerTime();
 		int paymentCatalog = 0;
-		string extenddata = serverID + "," + roleId.ToString()
-			+ "," + rechargeId.ToString () + "," + ((int)PlatformManager.pay_info.type).ToString ();
+		string extenddata = serverID + "," + roleId
+			+ "," + rechargeId + "," + ((int)PlatformManager.pay_info.type).ToString ();
 		callStaticMethod ("pay", cpOrderId, uid, productId, productName, productDesc, partnerResv, totalPriceCent, totalPrice
 		                  , totalPriceStr, createTime, paymentCatalog, extenddata);
 	}

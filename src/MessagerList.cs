@@ -188,7 +188,6 @@ public class MessagerListItem : DragItemPanel
                         // message_value must hold an integer or Int32.Parse throws; the sign picks
                         // the text and the absolute value picks the job name, so -2 gives text
                         // 2157 with job 2.
-                        int iJob = Int32.Parse(model.message_value);
                         if (Int32.Parse (model.message_value) < 0) {
                             messagerLab1.text = GameTools.GetErrCodeText (2157, new string[]{ model.union_or_role_name, GameMain.Instance.dataPool.getGuildJobName (Math.Abs (Int32.Parse (model.message_value))) });
                         } else {

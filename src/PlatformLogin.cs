@@ -15,15 +15,13 @@ public class PlatformLogin : PanelUnit
 
     public override void Init()
     {
-        int eventID = (int)ET.UIClosePTLoginShowRegist;
-        Messenger.AddListener(eventID.ToString(), Show);
+        Messenger.AddListener(((int)ET.UIClosePTLoginShowRegist).ToString(), Show);
         Messenger.AddListener(((int)ET.UIGameLoginWnd).ToString(), Hide);
     }
 
     public override void Release()
     {
-        int eventID = (int)ET.UIClosePTLoginShowRegist;
-        Messenger.RemoveListener(eventID.ToString(), Show);
+        Messenger.RemoveListener(((int)ET.UIClosePTLoginShowRegist).ToString(), Show);
         Messenger.RemoveListener(((int)ET.UIGameLoginWnd).ToString(), Hide);
     }
 

@@ -28,7 +28,7 @@ public class PurchaseVipPanel : MonoBehaviour
     /// its callback.
     /// </summary>
     public bool hasShowUI = false;
-    [HeaderAttribute("框特效展示时间")]
+    [Header("框特效展示时间")]
     public float kuang_timer1 = 5.00f;
 
     void Start()
@@ -139,7 +139,7 @@ public class PurchaseVipPanel : MonoBehaviour
             if (drops[i].type == 1)
             {
                 Debugger.Log("   heroSoulUnits.Enqueue " + drops[i].itemId);
-                heroSoulUnits.Enqueue(new ShowHeroSoulUnit { soulId = drops[i].itemId, isHas = drops[i].frag == 0 ? false : true });
+                heroSoulUnits.Enqueue(new ShowHeroSoulUnit { soulId = drops[i].itemId, isHas = drops[i].frag != 0 });
             }
         }
 

@@ -11,15 +11,13 @@ public class ResourceUpdatePanel : PanelUnit
 {
     public override void Init()
     {
-        int eventID = (int)ET.UIDownLoadComplete;
-        Messenger.AddListener(eventID.ToString(), Show);
+        Messenger.AddListener(((int)ET.UIDownLoadComplete).ToString(), Show);
         Messenger.AddListener(((int)ET.UIClosePTLoginShowRegist).ToString(), Hide);
     }
 
     public override void Release()
     {
-        int eventID = (int)ET.UIDownLoadComplete;
-        Messenger.RemoveListener(eventID.ToString(), Show);
+        Messenger.RemoveListener(((int)ET.UIDownLoadComplete).ToString(), Show);
         Messenger.RemoveListener(((int)ET.UIClosePTLoginShowRegist).ToString(), Hide);
     }
 

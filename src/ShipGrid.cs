@@ -82,7 +82,7 @@ public class ShipGrid : DragItemPanel
         {
             icon.enabled = false;
 
-            transform.Find((ResourcePath.FxTmp.UIId.u_motherShip).ToString()).gameObject.SetActive(true);
+            transform.Find(ResourcePath.FxTmp.UIId.u_motherShip.ToString()).gameObject.SetActive(true);
             shipEffect = UnitySingleton<FxSpawnMgrV2>.Instance.CreateUIFx(ResourcePath.FxTmp.UIId.u_motherShip, transform);
             // The effect material needs the child "Plane" with a Renderer; the ship texture goes
             // into its "_caise" property.
@@ -94,7 +94,7 @@ public class ShipGrid : DragItemPanel
             listReleaseAssetBundle.Add(unit);
             mat.SetTexture("_caise", icon_sprite.texture);
 
-            transform.Find((ResourcePath.FxTmp.UIId.u_motherShipParicle).ToString()).gameObject.SetActive(true);
+            transform.Find(ResourcePath.FxTmp.UIId.u_motherShipParicle.ToString()).gameObject.SetActive(true);
             particleEffect = UnitySingleton<FxSpawnMgrV2>.Instance.CreateUIFx(ResourcePath.FxTmp.UIId.u_motherShipParicle, transform);
             // When the particle effect ends the normal icon is restored and message 4000100 is
             // broadcast.
@@ -114,7 +114,7 @@ public class ShipGrid : DragItemPanel
     /// </summary>
     public void Clear()
     {
-        transform.Find((ResourcePath.FxTmp.UIId.u_motherShip).ToString()).gameObject.SetActive(false);
-        transform.Find((ResourcePath.FxTmp.UIId.u_motherShipParicle).ToString()).gameObject.SetActive(false);
+        transform.Find(ResourcePath.FxTmp.UIId.u_motherShip.ToString()).gameObject.SetActive(false);
+        transform.Find(ResourcePath.FxTmp.UIId.u_motherShipParicle.ToString()).gameObject.SetActive(false);
     }
 }

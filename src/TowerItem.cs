@@ -75,18 +75,18 @@ public class TowerItem : DragItemPanel
 		}
 
 		// Only the unlocked-but-not-passed state can be clicked.
-		transform.Find("TowerState").collider.enabled=towerNodeModel.curState==TowerNodeModel.CurState.isUnlock_NoPass?true:false;
+		transform.Find("TowerState").collider.enabled=towerNodeModel.curState==TowerNodeModel.CurState.isUnlock_NoPass;
 		transform.Find ("TowerState").localPosition = lic.iconPos;
 
 
 
 		// 这个是宝箱显示的
 		transform.Find ("BoxState").GetComponent<UISprite>().spriteName =(int)towerNodeModel.curState>3? "open":(towerNodeModel.curState==TowerNodeModel.CurState.isUnlock_Pass_NoOpenBox? "open4":"unopen");
-		transform.Find("BoxState").collider.enabled=towerNodeModel.curState ==TowerNodeModel.CurState.isUnlock_Pass_NoOpenBox?true:false;
+		transform.Find("BoxState").collider.enabled=towerNodeModel.curState ==TowerNodeModel.CurState.isUnlock_Pass_NoOpenBox;
 		transform.Find ("BoxState").localPosition =lic.boxIconPos;
 
 		// The event marker is shown only in the opened-box-with-event state.
-		eventState.gameObject.SetActive (towerNodeModel.curState==TowerNodeModel.CurState.isUnlock_Pass_OpenBox_HasEvent?true:false);
+		eventState.gameObject.SetActive (towerNodeModel.curState==TowerNodeModel.CurState.isUnlock_Pass_OpenBox_HasEvent);
 		eventState.transform.localPosition = lic.eventIconPos;
 
 	}
