@@ -29,8 +29,8 @@ public class UI
     /// </summary>
     public static string _2DUIPath = "UI/2DUI";
     /// <summary>
-    /// Unlike the entries below it, the three names that follow carry no folder prefix. The shown
-    /// code does not join any of them to a prefix, so callers have to supply the folder themselves.
+    /// The four panel names that follow carry no folder prefix, so callers have to supply the folder
+    /// themselves.
     /// </summary>
     public static string systemCommonPanelPath = "UI/PublicPanel";
     public static string RewardPanel = "huodewupinjiemian";

@@ -1,7 +1,7 @@
 namespace RedDot
 {
     /// <summary>
-    /// The kept files only name this namespace (using RedDot;); this type gives it a member.
+    /// The red-dot namespace, imported by the shop items; none of its members is called.
     /// </summary>
     public class RedDotNode
     {

@@ -1,7 +1,7 @@
 namespace strXmlObj
 {
     /// <summary>
-    /// The kept files only name this namespace (using strXmlObj;); this type gives it a member.
+    /// The string-XML namespace, imported by MainScene; none of its members is called.
     /// </summary>
     public class StrXmlObj
     {

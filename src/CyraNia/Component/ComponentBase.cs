@@ -1,8 +1,7 @@
 namespace CyraNia.Component
 {
     /// <summary>
-    /// The kept files only name this namespace (using CyraNia.Component;); this type gives it a
-    /// member.
+    /// The component namespace, imported by GuildListItem; none of its members is called.
     /// </summary>
     public class ComponentBase
     {
