@@ -229,9 +229,8 @@ public class MainScene : BaseScene
         panels.Add(PANEL_ID.Guild_Search_Result_Panel, new GuildSearchResultPanel() { panelId = PANEL_ID.Guild_Search_Result_Panel, mResPath = UI.Guild_Search_Result_Panel, sceneId = this.sceneId, sceneObj = this });
         panels.Add(PANEL_ID.Guild_Emblem_Panel,new GuildEmblemPanel() { panelId=PANEL_ID.Guild_Emblem_Panel, mResPath=UI.Guild_Emblem_Panel, sceneId=this.sceneId,sceneObj=this});
 
-        // The resource path is UI.MainScene_SoulPanel, the same prefab as PANEL_ID.MainScene_SoulPanel.
-        // The guild hero picker reuses that layout with its own GuildResDefChooseHero logic under a
-        // separate key.
+        // The resource path is UI.MainScene_SoulPanel, the soul panel's prefab. The guild hero
+        // picker reuses that layout with its own GuildResDefChooseHero logic under a separate key.
         panels.Add(PANEL_ID.Guild_ResDef_Choose_Hero_Panel, new GuildResDefChooseHero() { panelId = PANEL_ID.Guild_ResDef_Choose_Hero_Panel, mResPath =UI.MainScene_SoulPanel, sceneId = this.sceneId, sceneObj = this });
         panels.Add(PANEL_ID.Guild_Res_War_Panel, new GuildResWarPanel() { panelId = PANEL_ID.Guild_Res_War_Panel, mResPath = UI.Guild_Res_War_Panel, sceneId = this.sceneId, sceneObj = this });
         panels.Add(PANEL_ID.Guild_Res_War_Info_Panel, new GuildResWarInfoPanel() { panelId = PANEL_ID.Guild_Res_War_Info_Panel, mResPath = UI.Guild_Res_War_Info_Panel, sceneId = this.sceneId, sceneObj = this });

@@ -29,8 +29,8 @@ public class UI
     /// </summary>
     public static string _2DUIPath = "UI/2DUI";
     /// <summary>
-    /// The four panel names that follow carry no folder prefix, so callers have to supply the folder
-    /// themselves.
+    /// The four panel names that follow carry no folder prefix, so callers have to supply the
+    /// folder themselves.
     /// </summary>
     public static string systemCommonPanelPath = "UI/PublicPanel";
     public static string RewardPanel = "huodewupinjiemian";
@@ -736,7 +736,8 @@ public class UI
         //这个时候是< 172
         else if (panelId < PANEL_ID.Layer300)
         {
-            // Ids 123 to 171 return 300. Layer300 (172) and any larger value fall through to int.MinValue.
+            // Ids 123 to 171 return 300. Layer300 (172) and any larger value fall through to
+            // int.MinValue.
             return Layer[3]; // 300
         }
         //超出界限就返回最小值
